@@ -91,9 +91,9 @@ namespace QUADETOR.Library.Collections{
 
 		public ISet Intersect( SetOfInts a ) {
 
-			// The result here is EmptySet.Instance, not a SetOfInts.
+			// The result here is EmptySet.e, not a SetOfInts.
 			if ( this.IsEmpty || a.IsEmpty ) {
-				return EmptySet.Instance;
+				return EmptySet.e;
 			}
 
 			int start = Math.Max( this.Start, a.Start );
@@ -101,7 +101,7 @@ namespace QUADETOR.Library.Collections{
 			
 			//They do not overlap...
 			if ( start >= end ) {
-				return EmptySet.Instance;			
+				return EmptySet.e;			
 			}
 
 			SetOfInts intersection = new SetOfInts( start, end );
