@@ -46,6 +46,9 @@ namespace TSWizards
         public string StepTitle { get; set; }
         public string StepDescription { get; set; }
 
+        /// <summary>Marks the last step of a wizard.</summary>
+        public bool IsFinished { get; set; }
+
         [Browsable(false)]
         public BaseWizard Wizard { get; internal set; }
 

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Web.Services.Protocols;
 
-using galdelio.business;
 
 namespace galdelio.dao
 {
