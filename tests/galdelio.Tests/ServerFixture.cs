@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+
+namespace galdelio.Tests
+{
+    /// <summary>
+    /// Starts the stand-in auction server on a free port of 127.0.0.1 and points the program's
+    /// proxy setting at it.
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        public readonly AuctionServer.AuctionServer Server;
+
+        public ServerFixture()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new AuctionServer.AuctionServer(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            Server.Start();
+            Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = "http://127.0.0.1:" + port + "/auctionsservice.asmx";
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+}
