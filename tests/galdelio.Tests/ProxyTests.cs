@@ -3,12 +3,9 @@ using Xunit;
 
 namespace galdelio.Tests
 {
-    public class ProxyTests : IClassFixture<ServerFixture>
+    [Collection("server")]
+    public class ProxyTests
     {
-        public ProxyTests(ServerFixture fixture)
-        {
-        }
-
         [Fact]
         public void ListComesBackWithHeaderRowThenTypedRows()
         {

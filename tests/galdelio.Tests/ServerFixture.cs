@@ -9,6 +9,11 @@ namespace galdelio.Tests
     /// Starts the stand-in auction server on a free port of 127.0.0.1 and points the program's
     /// proxy setting at it.
     /// </summary>
+    [Xunit.CollectionDefinition("server")]
+    public class ServerCollection : Xunit.ICollectionFixture<ServerFixture>
+    {
+    }
+
     public sealed class ServerFixture : IDisposable
     {
         public readonly AuctionServer.AuctionServer Server;
