@@ -124,6 +124,7 @@ namespace galdelio
             // The row stays detached until AddAuctionsRow below, so an exception thrown while
             // filling it leaves the Auctions table unchanged.
             OnlineSettings.AuctionsRow auctionRow = SettingsDao.getInstance().onlineSettings.Auctions.NewAuctionsRow();
+            settingsDataCache = SettingsDao.getInstance().settingsDataCache;
 
             //common for all
             auctionRow.internaltype = 1; // new offline auction

@@ -70,6 +70,7 @@ namespace galdelio {
         private global::System.Windows.Forms.ToolStripMenuItem userFolderToolStripMenuItem;
 
         private global::System.Windows.Forms.ToolStripMenuItem importToolStripMenuItem;
+        private global::System.Windows.Forms.ToolStripMenuItem wizardToolStripMenuItem;
 
         private global::System.Windows.Forms.ToolStripButton toolStripButtonImport;
 
@@ -213,6 +214,7 @@ this.englischToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuI
 this.deutschToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
 this.refreshConfigurationToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
 this.importToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+this.wizardToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
 this.downloadSettingsToolStripRefreshOnline = new global::System.Windows.Forms.ToolStripMenuItem();
 this.settingsToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
 this.exitToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -580,6 +582,7 @@ this.fileToolStripMenuItem.DropDownItems.AddRange(new global::System.Windows.For
 this.spracheToolStripMenuItem,
 this.refreshConfigurationToolStripMenuItem,
 this.importToolStripMenuItem,
+this.wizardToolStripMenuItem,
 this.downloadSettingsToolStripRefreshOnline,
 this.settingsToolStripMenuItem,
 this.exitToolStripMenuItem});
@@ -617,6 +620,12 @@ this.refreshConfigurationToolStripMenuItem.Click += new global::System.EventHand
 this.importToolStripMenuItem.Name = "importToolStripMenuItem";
 resources.ApplyResources(this.importToolStripMenuItem, "importToolStripMenuItem");
 this.importToolStripMenuItem.Click += new global::System.EventHandler(this.importToolStripMenuItem_Click);
+// 
+// wizardToolStripMenuItem
+// 
+this.wizardToolStripMenuItem.Name = "wizardToolStripMenuItem";
+resources.ApplyResources(this.wizardToolStripMenuItem, "wizardToolStripMenuItem");
+this.wizardToolStripMenuItem.Click += new global::System.EventHandler(this.wizardToolStripMenuItem_Click);
 // 
 // downloadSettingsToolStripRefreshOnline
 // 

@@ -482,7 +482,7 @@ namespace galdelio
             if (e.KeyCode == Keys.Return)
             {
                 e.Handled = true;
-                dataGrid_CellContentDoubleClick(sender, null);
+                editRow();
             }
 
             if (e.KeyCode == Keys.Delete)

@@ -142,7 +142,7 @@ namespace galdelio
         {
             if (runAgain.Checked)
             {
-                CreateStep1 step1 = Wizard.GetStep("Step1") as CreateStep1;
+                ImportStep1 step1 = Wizard.GetStep("Step1") as ImportStep1;
 
                 String startStep;
                 if (step1.NoShowWelcomeAgain)
