@@ -89,7 +89,7 @@ namespace galdelio.dao
 
         /// <summary>
         /// Copies each value into the column named by its header; names that are no column of the
-        /// table are left out, and an empty value clears the column.
+        /// table are left out, and an empty value gives the column its default.
         /// </summary>
         private static void copyFields(DataRow row, object[] headers, object[] values)
         {
@@ -103,7 +103,7 @@ namespace galdelio.dao
                 object value = values[j];
                 if (value == null || (value is string && ((string)value).Length == 0 && column.DataType != typeof(string)))
                 {
-                    row[column] = DBNull.Value;
+                    row[column] = column.DefaultValue;
                 }
                 else
                 {
