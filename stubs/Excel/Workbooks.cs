@@ -40,7 +40,7 @@ namespace Excel
             object Editable, object Notify, object Converter, object AddToMru)
         {
             Sheets sheets = new Sheets();
-            using (FileStream stream = File.Open(Filename, FileMode.Open, FileAccess.Read))
+            using (FileStream stream = File.Open(Filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
             {
                 do
