@@ -126,5 +126,42 @@ namespace galdelio.Tests
             string copied = lamp.localPictureLinks.TrimEnd(';');
             Assert.True(File.Exists(Path.Combine(ImageUtil.libraryPath, copied)));
         }
+
+        [Fact]
+        public void MappingRulesMatchPaymentAndCountryAndParseFreeShippingQuantityAndDuration()
+        {
+            Properties.Settings.Default.webUsername = "demo";
+            Properties.Settings.Default.webPassword = "demo";
+            Properties.Settings.Default.defaultAuctionPayment = "2,";
+            SettingsDao.getInstance().refreshOnlineSettings("paymentTypes");
+            SettingsDao.getInstance().refreshOnlineSettings("countrys");
+            string file = Path.Combine(folder, "rules.csv");
+            File.WriteAllText(file, "name;pay;country;ship;qty;days\r\n"
+                + "A;paypal, Bank transfer;AT;yes;3;10\r\n"
+                + "B;cheque;2;Buyer pays;x;y\r\n");
+            ChooseFile(file, "radioButtonTextCSV");
+            Set(wizard.GetStep("Step3"), "comboBoxAuctionname", "SelectedItem", "name");
+            Set(wizard.GetStep("Step3"), "comboBoxQuantity", "SelectedItem", "qty");
+            wizard.MoveNext();
+            Set(wizard.GetStep("Step4"), "comboBoxPayment", "SelectedItem", "pay");
+            Set(wizard.GetStep("Step4"), "comboBoxDuration", "SelectedItem", "days");
+            wizard.MoveNext();
+            Set(wizard.GetStep("Step5"), "comboBoxCountryAuction", "SelectedItem", "country");
+            Set(wizard.GetStep("Step5"), "comboBoxShippingCost", "SelectedItem", "ship");
+            ImportToTheEnd();
+
+            OnlineSettings.AuctionsRow a = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().onlineSettings.Auctions.Select("auctionname = 'A'")[0];
+            OnlineSettings.AuctionsRow b = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().onlineSettings.Auctions.Select("auctionname = 'B'")[0];
+            Assert.Equal("1,4,", a.paymenttype);
+            Assert.Equal("2,", b.paymenttype);
+            Assert.Equal("2", a.country);
+            Assert.Equal("2", b.country);
+            Assert.Equal(1, a.freeshipping);
+            Assert.Equal(0, b.freeshipping);
+            Assert.Equal(3, a.amount);
+            Assert.Equal(0, b.amount);
+            Assert.Equal(10, a.duration);
+            Assert.Equal(0, b.duration);
+        }
     }
 }
