@@ -151,5 +151,22 @@ namespace galdelio.Tests
             Properties.Settings.Default.webPassword = "wrong";
             Assert.Equal(SettingsDao.ERROR_ACCOUNT, SettingsDao.getInstance().refreshOnlineAuctions(window.m_updateStatus, window));
         }
+
+        [Fact]
+        public void PublishStoresTheServersIdsAndMovesTheAuctionsToPublished()
+        {
+            window.Show();
+            List<OnlineSettings.AuctionsRow> rows = new List<OnlineSettings.AuctionsRow> { GoodAuction(), GoodAuction() };
+            Call("publishAuctionWorker", rows);
+            object[] onServer = new com.talvanex.www.auctionsService().getAuctionIds("demo", "demo", "german", "0");
+            foreach (OnlineSettings.AuctionsRow row in rows)
+            {
+                Assert.True(int.Parse(row.auctionid) > 0);
+                Assert.Equal(-1, row.internaltype);
+                Assert.Equal("published", row.OfflineCategoryKey);
+                Assert.Contains(onServer, id => ((object[])id)[0].Equals(int.Parse(row.auctionid)));
+            }
+            Assert.Equal(2, Field<int>("publishedAuctions"));
+        }
     }
 }
