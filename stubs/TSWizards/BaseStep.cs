@@ -33,6 +33,9 @@ namespace TSWizards
             Description.Location = new Point(8, 8);
             Description.Size = new Size(400, 32);
             Description.Name = "Description";
+            // The wizard's header shows the step's title and description, so the label stays
+            // hidden and does not cover the step's own controls.
+            Description.Visible = false;
             Controls.Add(Description);
             Size = new Size(480, 300);
         }
