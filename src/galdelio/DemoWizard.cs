@@ -55,6 +55,9 @@ namespace galdelio
             CreateStep5 step5 = new CreateStep5();
             step5.auctionOptionsDataSource = settingsDataCache;
             step5.shipMethodsDataSource = settingsDataCache;
+            step5.countryComboBox.DisplayMember = "countryname";
+            step5.countryComboBox.ValueMember = "countryid";
+            step5.countryComboBox.DataSource = settingsDataCache.country;
             AddStep("Step5", step5);
 
             CreateStepCreate stepCreate = new CreateStepCreate();
