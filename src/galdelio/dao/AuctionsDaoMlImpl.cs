@@ -23,6 +23,7 @@ namespace galdelio.dao
             OnlineSettings.AuctionsDataTable table = SettingsDao.getInstance().onlineSettings.Auctions;
             object[] headers = (object[])auctions[0];
             int auctionIdIndex = Array.IndexOf(headers, "auctionid");
+            Dictionary<string, OnlineSettings.AuctionsRow> byAuctionId = rowsByAuctionId(table);
             for (int i = 1; i < auctions.Length; i++)
             {
                 object[] values = (object[])auctions[i];
@@ -30,8 +31,8 @@ namespace galdelio.dao
                 {
                     continue;
                 }
-                OnlineSettings.AuctionsRow row = findByAuctionId(table, Convert.ToString(values[auctionIdIndex], CultureInfo.InvariantCulture));
-                bool isNew = row == null;
+                OnlineSettings.AuctionsRow row;
+                bool isNew = !byAuctionId.TryGetValue(Convert.ToString(values[auctionIdIndex], CultureInfo.InvariantCulture), out row);
                 if (isNew)
                 {
                     row = table.NewAuctionsRow();
@@ -47,6 +48,7 @@ namespace galdelio.dao
                 if (isNew)
                 {
                     table.AddAuctionsRow(row);
+                    byAuctionId[row.auctionid] = row;
                 }
             }
 
@@ -59,8 +61,8 @@ namespace galdelio.dao
             for (int i = 1; i < orders.Count; i++)
             {
                 object[] values = (object[])orders[i];
-                OnlineSettings.AuctionsRow row = findByAuctionId(table, Convert.ToString(values[orderAuctionIdIndex], CultureInfo.InvariantCulture));
-                if (row == null)
+                OnlineSettings.AuctionsRow row;
+                if (!byAuctionId.TryGetValue(Convert.ToString(values[orderAuctionIdIndex], CultureInfo.InvariantCulture), out row))
                 {
                     continue;
                 }
@@ -75,16 +77,18 @@ namespace galdelio.dao
         /// <summary>internaltype of expired auctions (the folder "expired").</summary>
         public const int INTERNALTYPE_EXPIRED = 6;
 
-        private static OnlineSettings.AuctionsRow findByAuctionId(OnlineSettings.AuctionsDataTable table, string auctionId)
+        /// <summary>The rows that have an auction id, by that id; the first row wins for an id held twice.</summary>
+        private static Dictionary<string, OnlineSettings.AuctionsRow> rowsByAuctionId(OnlineSettings.AuctionsDataTable table)
         {
+            Dictionary<string, OnlineSettings.AuctionsRow> rows = new Dictionary<string, OnlineSettings.AuctionsRow>();
             foreach (OnlineSettings.AuctionsRow row in table.Rows)
             {
-                if (row.RowState != DataRowState.Deleted && !row.IsauctionidNull() && row.auctionid == auctionId)
+                if (row.RowState != DataRowState.Deleted && !row.IsauctionidNull() && !rows.ContainsKey(row.auctionid))
                 {
-                    return row;
+                    rows.Add(row.auctionid, row);
                 }
             }
-            return null;
+            return rows;
         }
 
         /// <summary>
