@@ -571,6 +571,10 @@ namespace galdelio
 			// Only the first category list is narrowed; categoryBindingSource1 keeps every
 			// category for the second combo box.
 			this.categoryBindingSource.Filter = " categoryid in (" + id + ") ";
+			// A filter that changes the list clears the combo box's selection, so the main
+			// category is selected again.
+			if (argid1 is int)
+				this.categoryIDComboBox.SelectedValue = argid1;
 			return;
 		}
 
