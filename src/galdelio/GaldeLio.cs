@@ -1954,6 +1954,9 @@ namespace galdelio
             }
             if (System.Windows.Forms.MessageBox.Show(this, strresources.reallydeletecategory, strresources.confirm, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
+                SettingsDao.getInstance().onlineSettings.OfflineCategories.FindByOfflineCategoryKey(treeView.SelectedNode.Name).Delete();
+                SettingsDao.getInstance().onlineSettings.OfflineCategories.AcceptChanges();
+                SettingsDao.getInstance().saveSettings();
                 treeView.SelectedNode.Remove();
             }
         }

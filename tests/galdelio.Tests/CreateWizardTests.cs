@@ -49,29 +49,6 @@ namespace galdelio.Tests
             return (Button)typeof(BaseWizard).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
         }
 
-        /// <summary>
-        /// Does what opens a dialog over the wizard (a message box or the category dialog), answers
-        /// the dialog from inside its modal loop and gives back the texts that its fields hold.
-        /// </summary>
-        private static string[] Answering(Action<Form> answer, Action open)
-        {
-            string[] texts = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is GaldeLio) && !(f is BaseWizard));
-                if (dialog == null) return;
-                timer.Stop();
-                texts = dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog)).ToArray();
-                answer(dialog);
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            return texts;
-        }
-
         private static void Choose(Form dialog, int categoryid)
         {
             ListBox list = dialog.Controls.OfType<ListBox>().Single();
@@ -87,8 +64,8 @@ namespace galdelio.Tests
             wizard.MoveNext();
             CreateStep2 step2 = (CreateStep2)wizard.GetStep("Step2");
             step2.auctiontypeComboBox.SelectedIndex = 1;
-            Answering(d => Choose(d, 130), () => Field<Button>(step2, "buttonCategoryLoad1").PerformClick());
-            Answering(d => Choose(d, 110), () => Field<Button>(step2, "buttonCategoryLoad2").PerformClick());
+            Dialogs.Answering(d => Choose(d, 130), () => Field<Button>(step2, "buttonCategoryLoad1").PerformClick());
+            Dialogs.Answering(d => Choose(d, 110), () => Field<Button>(step2, "buttonCategoryLoad2").PerformClick());
             step2.textBoxAuctionName.Text = "Red bicycle";
             step2.textBoxSubtitle.Text = "28 inch";
             step2.itemConditionComboBox.SelectedValue = 3;
@@ -149,7 +126,7 @@ namespace galdelio.Tests
                 () => step2.itemConditionComboBox.SelectedIndex = 0 };
             for (int i = 0; i < messages.Length; i++)
             {
-                string[] shown = Answering(d => d.Close(), wizard.MoveNext);
+                string[] shown = Dialogs.Answering(d => d.Close(), wizard.MoveNext);
                 Assert.Contains(messages[i], shown);
                 Assert.True(step2.Visible);
                 fill[i]();

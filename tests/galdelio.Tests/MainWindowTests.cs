@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using galdelio.dao;
@@ -167,6 +169,35 @@ namespace galdelio.Tests
                 Assert.Contains(onServer, id => ((object[])id)[0].Equals(int.Parse(row.auctionid)));
             }
             Assert.Equal(2, Field<int>("publishedAuctions"));
+        }
+
+        [Fact]
+        public void UserFoldersAreAddedRenamedFilledSearchedAndDeleted()
+        {
+            window.Show();
+            TreeView tree = Field<TreeView>("treeView");
+            OnlineSettings.OfflineCategoriesDataTable folders = SettingsDao.getInstance().onlineSettings.OfflineCategories;
+            Call("addCategoryToolStripMenuItem_Click", null, null);
+            TreeNode folder = tree.SelectedNode;
+            Call("treeView_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder, "Bicycles"));
+            Assert.Equal("Bicycles", folders.FindByOfflineCategoryKey(folder.Name).displayedName);
+
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            GoodAuction().auctionname = "Blue bicycle";
+            Call("setAuctionCategory", red.offlineID, folder.Name);
+            tree.SelectedNode = tree.Nodes[0];
+            tree.SelectedNode = folder;
+            DataView view = SettingsDao.getInstance().auctionView;
+            Assert.Equal(new[] { "Red bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
+            tree.SelectedNode = tree.Nodes[0];
+            Field<ToolStripTextBox>("toolStripTextBoxSearch").Text = "Blue";
+            Call("toolStripTextBox1_KeyUp", null, null);
+            Assert.Equal(new[] { "Blue bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
+
+            tree.SelectedNode = folder;
+            Dialogs.Answering(d => d.DialogResult = DialogResult.Yes, () => Call("deleteToolStripMenuItem_Click", null, null));
+            Assert.Null(folder.TreeView);
+            Assert.Null(folders.FindByOfflineCategoryKey(folder.Name));
         }
     }
 }
