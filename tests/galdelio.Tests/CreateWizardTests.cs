@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using galdelio.dao;
 using TSWizards;
 using Xunit;
+using static galdelio.Tests.Dialogs;
 
 namespace galdelio.Tests
 {
@@ -39,11 +40,6 @@ namespace galdelio.Tests
             window.Dispose();
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static Button Button(BaseWizard wizard, string name)
         {
             return (Button)typeof(BaseWizard).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
@@ -53,7 +49,7 @@ namespace galdelio.Tests
         {
             ListBox list = dialog.Controls.OfType<ListBox>().Single();
             list.SelectedValue = categoryid;
-            ((Button)dialog.AcceptButton).PerformClick();
+            Ok(dialog);
         }
 
         [Fact]
@@ -64,8 +60,8 @@ namespace galdelio.Tests
             wizard.MoveNext();
             CreateStep2 step2 = (CreateStep2)wizard.GetStep("Step2");
             step2.auctiontypeComboBox.SelectedIndex = 1;
-            Dialogs.Answering(d => Choose(d, 130), () => Field<Button>(step2, "buttonCategoryLoad1").PerformClick());
-            Dialogs.Answering(d => Choose(d, 110), () => Field<Button>(step2, "buttonCategoryLoad2").PerformClick());
+            Dialogs.Answering(() => Field<Button>(step2, "buttonCategoryLoad1").PerformClick(), d => Choose(d, 130));
+            Dialogs.Answering(() => Field<Button>(step2, "buttonCategoryLoad2").PerformClick(), d => Choose(d, 110));
             step2.textBoxAuctionName.Text = "Red bicycle";
             step2.textBoxSubtitle.Text = "28 inch";
             step2.itemConditionComboBox.SelectedValue = 3;
@@ -126,7 +122,7 @@ namespace galdelio.Tests
                 () => step2.itemConditionComboBox.SelectedIndex = 0 };
             for (int i = 0; i < messages.Length; i++)
             {
-                string[] shown = Dialogs.Answering(d => d.Close(), wizard.MoveNext);
+                string[] shown = Dialogs.Answering(wizard.MoveNext, d => d.Close());
                 Assert.Contains(messages[i], shown);
                 Assert.True(step2.Visible);
                 fill[i]();

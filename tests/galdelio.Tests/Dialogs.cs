@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,28 +8,42 @@ namespace galdelio.Tests
 {
     public static class Dialogs
     {
-        /// <summary>
-        /// Does what opens a dialog over the main window or a wizard (a message box, the category
-        /// dialog, an edit dialog), answers the dialog from inside its modal loop and gives back the
-        /// texts that its fields hold.
-        /// </summary>
-        public static string[] Answering(Action<Form> answer, Action open)
+        public static T Field<T>(object owner, string name)
         {
-            string[] texts = null;
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Clicks the dialog's OK button.</summary>
+        public static void Ok(Form dialog)
+        {
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// Does what opens dialogs over the main window or a wizard (message boxes, the category
+        /// dialog, an edit dialog), answers each one in turn from inside its modal loop and gives
+        /// back the texts that their fields hold.
+        /// </summary>
+        public static string[] Answering(Action open, params Action<Form>[] answers)
+        {
+            List<string> texts = new List<string>();
+            List<Form> answered = new List<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is GaldeLio) && !(f is TSWizards.BaseWizard));
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !answered.Contains(f)
+                    && !(f is GaldeLio) && !(f is TSWizards.BaseWizard));
                 if (dialog == null) return;
-                timer.Stop();
-                texts = dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog)).ToArray();
-                answer(dialog);
+                answered.Add(dialog);
+                if (answered.Count == answers.Length) timer.Stop();
+                texts.AddRange(dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog)));
+                answers[answered.Count - 1](dialog);
             };
             timer.Start();
             open();
             timer.Dispose();
-            return texts;
+            return texts.ToArray();
         }
     }
 }

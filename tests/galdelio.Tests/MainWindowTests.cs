@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using galdelio.dao;
 using Xunit;
+using static galdelio.Tests.Dialogs;
 
 namespace galdelio.Tests
 {
@@ -26,7 +27,8 @@ namespace galdelio.Tests
             Properties.Settings.Default.lastAuctionsUpdate = DateTime.Now;
             window = new GaldeLio();
             SettingsDao.getInstance().onlineSettings.Clear();
-            SettingsDao.getInstance().refreshOnlineSettings("categories");
+            foreach (string list in new[] { "categories", "paymentTypes", "countrys", "itemConditions", "auctionOptions", "auctionTypes", "shipMethods", "fees" })
+                SettingsDao.getInstance().refreshOnlineSettings(list);
         }
 
         public void Dispose()
@@ -42,6 +44,26 @@ namespace galdelio.Tests
         private T Field<T>(string name)
         {
             return (T)typeof(GaldeLio).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+        }
+
+        /// <summary>Shows all auctions and selects the given ones in the grid, the first as the current row.</summary>
+        private void SelectInGrid(params OnlineSettings.AuctionsRow[] rows)
+        {
+            window.Show();
+            Field<TreeView>("treeView").SelectedNode = Field<TreeView>("treeView").Nodes[0];
+            DataGridView grid = Field<DataGridView>("dataGrid");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (((DataRowView)row.DataBoundItem).Row == rows[0])
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Selected = rows.Contains(((DataRowView)row.DataBoundItem).Row);
+        }
+
+        /// <summary>Types the file name into Mono's file dialog and presses its Save or Open button.</summary>
+        private static void ChooseFile(FileDialog dialog, string file)
+        {
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
         }
 
         private static OnlineSettings.AuctionsRow GoodAuction()
@@ -123,7 +145,6 @@ namespace galdelio.Tests
         [Fact]
         public void CalculateCostsAddsTheFeesOfTheOptions()
         {
-            SettingsDao.getInstance().refreshOnlineSettings("fees");
             OnlineSettings.AuctionsRow row = GoodAuction();
             row.auctionOptions = "bold,gallery,";
             row.subtitle = "28 inch";
@@ -195,9 +216,160 @@ namespace galdelio.Tests
             Assert.Equal(new[] { "Blue bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
 
             tree.SelectedNode = folder;
-            Dialogs.Answering(d => d.DialogResult = DialogResult.Yes, () => Call("deleteToolStripMenuItem_Click", null, null));
+            Dialogs.Answering(() => Call("deleteToolStripMenuItem_Click", null, null), d => d.DialogResult = DialogResult.Yes);
             Assert.Null(folder.TreeView);
             Assert.Null(folders.FindByOfflineCategoryKey(folder.Name));
+        }
+
+        [Fact]
+        public void NewAuctionTakesTheDefaultsOfAnAuctionAndCancelDropsIt()
+        {
+            OnlineSettings.AuctionsDataTable auctions = SettingsDao.getInstance().onlineSettings.Auctions;
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            red.city = "Kiel";
+            red.bidmin = 12;
+            SelectInGrid(red);
+            Call("useAsDefaultsToolStripMenuItem_Click", null, null);
+            int before = auctions.Count;
+            Answering(() => Call("formToolStripMenuItem_Click", null, null), d => ((Button)d.CancelButton).PerformClick());
+            Assert.Equal(before, auctions.Count);
+
+            string[] shown = Answering(() => Call("formToolStripMenuItem_Click", null, null), Ok, d => d.Close());
+            OnlineSettings.AuctionsRow created = auctions[before];
+            Assert.Equal(new object[] { 1, "Kiel", 12.0, "1,4,", "bold," },
+                new object[] { created.internaltype, created.city, created.bidmin, created.paymenttype, created.auctionOptions });
+            Assert.Contains(shown, text => text != null && text.Contains(strresources.auctionerror_auctiontitelwrong));
+        }
+
+        [Fact]
+        public void EditChangesANewAuctionAndOpensAnOnlineOneReadOnly()
+        {
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            SelectInGrid(red);
+            Answering(() => Call("editRow"), d => { Dialogs.Field<TextBox>(d, "subtitleTextBox").Text = "26 inch"; Ok(d); });
+            Assert.Equal("26 inch", red.subtitle);
+
+            red.internaltype = 0;
+            red.auctionid = "5001";
+            bool readOnly = false;
+            Answering(() => Call("editRow"), d =>
+            {
+                readOnly = Dialogs.Field<TextBox>(d, "subtitleTextBox").ReadOnly && !((Button)d.AcceptButton).Enabled;
+                ((Button)d.CancelButton).PerformClick();
+            });
+            Assert.True(readOnly);
+        }
+
+        [Fact]
+        public void DeleteRemovesANewAuctionAndRefusesWhenAnOnlineOneIsSelected()
+        {
+            OnlineSettings.AuctionsRow fresh = GoodAuction();
+            OnlineSettings.AuctionsRow online = GoodAuction();
+            online.internaltype = 0;
+            online.auctionid = "5001";
+            SelectInGrid(fresh, online);
+            string[] shown = Answering(() => Call("deleteToolStripMenuItem1_Click", null, null), d => d.Close());
+            Assert.Contains(strresources.cannotdeleteonlineauctions, shown);
+            Assert.NotEqual(DataRowState.Detached, fresh.RowState);
+
+            SelectInGrid(fresh);
+            Answering(() => Call("deleteToolStripMenuItem1_Click", null, null), d => d.DialogResult = DialogResult.Yes);
+            Assert.Equal(DataRowState.Detached, fresh.RowState);
+            Assert.NotEqual(DataRowState.Detached, online.RowState);
+        }
+
+        [Fact]
+        public void CopyAddsTheAskedNumberOfNewAuctionsWithoutTheOnlineState()
+        {
+            OnlineSettings.AuctionsDataTable auctions = SettingsDao.getInstance().onlineSettings.Auctions;
+            OnlineSettings.AuctionsRow online = GoodAuction();
+            online.internaltype = 0;
+            online.auctionid = "5001";
+            online.bidcount = 3;
+            SelectInGrid(online);
+            int before = auctions.Count;
+            Answering(() => Call("copyToolStripMenuItem_Click", null, null), d => { d.Controls.OfType<TextBox>().Single().Text = "3"; Ok(d); });
+            Assert.Equal(before + 3, auctions.Count);
+            for (int i = before; i < auctions.Count; i++)
+            {
+                Assert.Equal(new object[] { "Red bicycle", 1, true, 0 },
+                    new object[] { auctions[i].auctionname, auctions[i].internaltype, auctions[i].IsauctionidNull(), auctions[i].bidcount });
+                Assert.NotEqual(online.offlineID, auctions[i].offlineID);
+            }
+        }
+
+        [Fact]
+        public void SettingsDialogSavesTheDefaultAuctionValues()
+        {
+            window.Show();
+            Answering(() => Call("settingsToolStripMenuItem_Click", null, null), d =>
+            {
+                Dialogs.Field<TextBox>(d, "cityTextBox").Text = "Lübeck";
+                CheckedListBox payments = Dialogs.Field<CheckedListBox>(d, "paymentTypeCheckedListBox");
+                for (int i = 0; i < payments.Items.Count; i++)
+                    payments.SetItemChecked(i, i == 1 || i == 2);
+                Ok(d);
+            });
+            Assert.Equal("Lübeck", Properties.Settings.Default.defaultAuctionCity);
+            Assert.Equal("2,3,", Properties.Settings.Default.defaultAuctionPayment);
+        }
+
+        [Fact]
+        public void ResetLocalDatabaseClearsTheAuctionsAndLoadsTheConfigurationAgain()
+        {
+            GoodAuction();
+            SettingsDao.getInstance().settingsDataCache.PaymentTypes.Clear();
+            window.Show();
+            Answering(() => Call("resetLocalDatabaseToolStripMenuItem_Click", null, null), d => d.DialogResult = DialogResult.Yes);
+            Assert.Equal(0, SettingsDao.getInstance().onlineSettings.Auctions.Count);
+            Assert.Equal(4, SettingsDao.getInstance().settingsDataCache.PaymentTypes.Count);
+            Assert.Equal(6, Field<TreeView>("treeView").Nodes[0].Nodes.Count);
+        }
+
+        [Fact]
+        public void BackupIsSavedToAFileAndRestoredFromIt()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            window.Show();
+            Answering(() => Call("saveBackupToolStripMenuItem_Click", null, null),
+                d => ChooseFile(Field<SaveFileDialog>("saveFileDialogBackup"), file));
+            string offlineID = red.offlineID;
+            red.Delete();
+            Answering(() => Call("restoreBackupToolStripMenuItem_Click", null, null),
+                d => ChooseFile(Field<OpenFileDialog>("openFileDialogBackup"), file),
+                d => d.DialogResult = DialogResult.Yes, d => d.Close());
+            Assert.Equal("Red bicycle", SettingsDao.getInstance().onlineSettings.Auctions.FindByofflineID(offlineID).auctionname);
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void AboutShowsTheRevisionAndTheBuildDate()
+        {
+            window.Show();
+            string[] labels = null;
+            Answering(() => Call("aboutToolStripMenuItem_Click", null, null), d =>
+            {
+                labels = new[] { Dialogs.Field<Label>(d, "labelBuildNr").Text, Dialogs.Field<Label>(d, "labelBuildDate").Text };
+                d.Close();
+            });
+            Assert.Equal("1.0.100.0", labels[0]);
+            Assert.Matches(@"\d", labels[1]);
+        }
+
+        [Fact]
+        public void ClosingSavesTheAuctionsAndColumnWidthsThatTheNextStartShows()
+        {
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            window.Show();
+            Field<DataGridView>("dataGrid").Columns["name"].Width = 234;
+            window.Close();
+            using (GaldeLio next = new GaldeLio())
+            {
+                next.Show();
+                Assert.Equal("Red bicycle", SettingsDao.getInstance().onlineSettings.Auctions.FindByofflineID(red.offlineID).auctionname);
+                Assert.Equal(234, ((DataGridView)typeof(GaldeLio).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Columns["name"].Width);
+            }
         }
     }
 }
