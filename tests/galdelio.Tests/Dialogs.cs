@@ -22,7 +22,7 @@ namespace galdelio.Tests
         /// <summary>
         /// Does what opens dialogs over the main window or a wizard (message boxes, the category
         /// dialog, an edit dialog), answers each one in turn from inside its modal loop and gives
-        /// back the texts that their fields hold.
+        /// back the texts that their fields hold. The status dialog closes by itself.
         /// </summary>
         public static string[] Answering(Action open, params Action<Form>[] answers)
         {
@@ -32,7 +32,7 @@ namespace galdelio.Tests
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !answered.Contains(f)
-                    && !(f is GaldeLio) && !(f is TSWizards.BaseWizard));
+                    && !(f is GaldeLio) && !(f is TSWizards.BaseWizard) && !(f is StatusForm));
                 if (dialog == null) return;
                 answered.Add(dialog);
                 if (answered.Count == answers.Length) timer.Stop();

@@ -371,5 +371,27 @@ namespace galdelio.Tests
                 Assert.Equal(234, ((DataGridView)typeof(GaldeLio).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Columns["name"].Width);
             }
         }
+
+        [Fact]
+        public void PreviewReportsAFaultyAuctionAndSendsAGoodOneForItsPage()
+        {
+            OnlineSettings.AuctionsRow red = GoodAuction();
+            red.AcceptChanges();
+            red.auctionname = "";
+            SelectInGrid(red);
+            string[] shown = Answering(() => Call("previewAuction"), d => d.Close());
+            Assert.Contains(shown, text => text != null && text.Contains(strresources.auctionerror_auctiontitelwrong));
+            Assert.Equal("Red bicycle", red.auctionname);
+
+            Call("previewAuction");
+            string server = ((string)Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"]).Replace("/auctionsservice.asmx", "");
+            string last = null;
+            using (System.Net.WebClient client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+            {
+                for (int i = 0; !client.DownloadString(server + "/preview/" + i).Contains("No such preview"); i++)
+                    last = client.DownloadString(server + "/preview/" + i);
+            }
+            Assert.Contains("<h1>Red bicycle</h1>", last);
+        }
     }
 }
