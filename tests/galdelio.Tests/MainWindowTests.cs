@@ -393,5 +393,20 @@ namespace galdelio.Tests
             }
             Assert.Contains("<h1>Red bicycle</h1>", last);
         }
+
+        [Fact]
+        public void StartAsksToRefreshStaleSettingsAndAuctions()
+        {
+            Properties.Settings.Default.lastSettingsUpdate = DateTime.Now.AddDays(-8);
+            Properties.Settings.Default.lastAuctionsUpdate = DateTime.Now.AddDays(-32);
+            using (GaldeLio started = new GaldeLio())
+            {
+                string[] shown = Answering(started.Show, d => d.DialogResult = DialogResult.Yes, d => d.DialogResult = DialogResult.No);
+                Assert.Contains(strresources.onlineconfigupdatewarning.Replace("{0}", "7"), shown);
+                Assert.Contains(strresources.onlineauctionsupdatewarning.Replace("{0}", "31"), shown);
+            }
+            Assert.True(Properties.Settings.Default.lastSettingsUpdate > DateTime.Now.AddMinutes(-1));
+            Assert.True(Properties.Settings.Default.lastAuctionsUpdate < DateTime.Now.AddDays(-31));
+        }
     }
 }
