@@ -21,14 +21,8 @@ namespace galdelio.Tests
 
         public CreateWizardTests()
         {
-            Properties.Settings.Default.webUsername = "demo";
-            Properties.Settings.Default.webPassword = "demo";
-            Properties.Settings.Default.lastSettingsUpdate = DateTime.Now;
-            Properties.Settings.Default.lastAuctionsUpdate = DateTime.Now;
             Properties.Settings.Default.WizardNoShowWelcome = false;
-            window = new GaldeLio();
-            foreach (string list in new[] { "categories", "paymentTypes", "countrys", "itemConditions", "auctionOptions", "shipMethods" })
-                SettingsDao.getInstance().refreshOnlineSettings(list);
+            window = ServerFixture.StartWindow();
             wizard = new DemoWizard();
             wizard.categoryDataSource = SettingsDao.getInstance().settingsDataCache;
             wizard.Show();

@@ -21,14 +21,7 @@ namespace galdelio.Tests
 
         public MainWindowTests()
         {
-            Properties.Settings.Default.webUsername = "demo";
-            Properties.Settings.Default.webPassword = "demo";
-            Properties.Settings.Default.lastSettingsUpdate = DateTime.Now;
-            Properties.Settings.Default.lastAuctionsUpdate = DateTime.Now;
-            window = new GaldeLio();
-            SettingsDao.getInstance().onlineSettings.Clear();
-            foreach (string list in new[] { "categories", "paymentTypes", "countrys", "itemConditions", "auctionOptions", "auctionTypes", "shipMethods", "fees" })
-                SettingsDao.getInstance().refreshOnlineSettings(list);
+            window = ServerFixture.StartWindow();
         }
 
         public void Dispose()

@@ -33,5 +33,22 @@ namespace galdelio.Tests
         {
             Server.Stop();
         }
+
+        /// <summary>
+        /// The main window with the demo account, no start-up questions, no offline auctions and
+        /// the site's configuration loaded.
+        /// </summary>
+        public static GaldeLio StartWindow()
+        {
+            Properties.Settings.Default.webUsername = "demo";
+            Properties.Settings.Default.webPassword = "demo";
+            Properties.Settings.Default.lastSettingsUpdate = DateTime.Now;
+            Properties.Settings.Default.lastAuctionsUpdate = DateTime.Now;
+            GaldeLio window = new GaldeLio();
+            dao.SettingsDao.getInstance().onlineSettings.Clear();
+            foreach (string list in new[] { "categories", "paymentTypes", "countrys", "itemConditions", "auctionOptions", "auctionTypes", "shipMethods", "fees" })
+                dao.SettingsDao.getInstance().refreshOnlineSettings(list);
+            return window;
+        }
     }
 }
