@@ -65,7 +65,7 @@ namespace galdelio
 				this.settingsDataCache = value;
 
 				this.categoryBindingSource.DataSource = this.settingsDataCache.Category;
-				this.categoryBindingSource1.DataSource = this.settingsDataCache.Category;
+				this.categoryBindingSource1.DataSource = new DataView(this.settingsDataCache.Category);
 				
 
 			}

@@ -53,7 +53,13 @@ namespace galdelio
             Thread.CurrentThread.CurrentCulture = new CultureInfo(languageString);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(languageString);
 
+            // The tree panel's Resize handler stores the splitter distance while the form is laid
+            // out; Form1_Load is to find the width that the user left.
+            int treewidth = Properties.Settings.Default.treewidth;
             InitializeComponent();
+            Properties.Settings.Default.treewidth = treewidth;
+            // Mono sizes a ToolStripTextBox from its text box's preferred size (0 while empty).
+            toolStripTextBoxSearch.TextBox.MinimumSize = toolStripTextBoxSearch.Size;
 
 
             if (languageString.Equals("de-DE"))
@@ -2531,12 +2537,13 @@ namespace galdelio
         private void resetLocalDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DialogResult result = System.Windows.Forms.MessageBox.Show(this, strresources.reallyresetlocaldatabase, strresources.warning, MessageBoxButtons.YesNo);
+            // The nodes go first: clearing them selects others, and those need their folder rows.
+            this.treeView.Nodes.Clear();
             if (result == DialogResult.Yes)
             {
                 SettingsDao.getInstance().onlineSettings.Clear();
                 SettingsDao.getInstance().settingsDataCache.Clear();
             }
-            this.treeView.Nodes.Clear();
             this.updateTree();
 
             refreshConfigurationToolStripMenuItem_Click_1(sender, e);

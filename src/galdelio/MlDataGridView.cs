@@ -19,9 +19,10 @@ namespace galdelio
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // Mono's OnKeyDown has raised KeyDown before it asks here; raising it again would
+            // call this method again, without end.
             if (e.KeyCode == Keys.Return)
             {
-                OnKeyDown(e);
                 return true;
             }
             return base.ProcessDataGridViewKey(e);

@@ -54,8 +54,9 @@ namespace galdelio.Tests
             wizard.MoveNext();
             CreateStep2 step2 = (CreateStep2)wizard.GetStep("Step2");
             step2.auctiontypeComboBox.SelectedIndex = 1;
-            Dialogs.Answering(() => Field<Button>(step2, "buttonCategoryLoad1").PerformClick(), d => Choose(d, 130));
             Dialogs.Answering(() => Field<Button>(step2, "buttonCategoryLoad2").PerformClick(), d => Choose(d, 110));
+            Dialogs.Answering(() => Field<Button>(step2, "buttonCategoryLoad1").PerformClick(), d => Choose(d, 130));
+            Assert.Equal(SettingsDao.getInstance().settingsDataCache.Category.Count, step2.categoryID2ComboBox.Items.Count);
             step2.textBoxAuctionName.Text = "Red bicycle";
             step2.textBoxSubtitle.Text = "28 inch";
             step2.itemConditionComboBox.SelectedValue = 3;

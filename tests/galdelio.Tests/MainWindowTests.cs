@@ -204,6 +204,7 @@ namespace galdelio.Tests
             DataView view = SettingsDao.getInstance().auctionView;
             Assert.Equal(new[] { "Red bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
             tree.SelectedNode = tree.Nodes[0];
+            Assert.Equal(160, Field<ToolStripTextBox>("toolStripTextBoxSearch").Bounds.Width);
             Field<ToolStripTextBox>("toolStripTextBoxSearch").Text = "Blue";
             Call("toolStripTextBox1_KeyUp", null, null);
             Assert.Equal(new[] { "Blue bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
@@ -251,6 +252,19 @@ namespace galdelio.Tests
                 ((Button)d.CancelButton).PerformClick();
             });
             Assert.True(readOnly);
+        }
+
+        [Fact]
+        public void ReturnOnARowOpensTheEditDialogOnce()
+        {
+            SelectInGrid(GoodAuction());
+            DataGridView grid = Field<DataGridView>("dataGrid");
+            int opened = 0;
+            // A second dialog empties the grid, so that a third one ends in an exception.
+            Answering(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) }),
+                d => { opened++; ((Button)d.CancelButton).PerformClick(); },
+                d => { opened++; grid.DataSource = null; ((Button)d.CancelButton).PerformClick(); });
+            Assert.Equal(1, opened);
         }
 
         [Fact]
@@ -313,10 +327,14 @@ namespace galdelio.Tests
             GoodAuction();
             SettingsDao.getInstance().settingsDataCache.PaymentTypes.Clear();
             window.Show();
+            TreeView tree = Field<TreeView>("treeView");
+            tree.SelectedNode = tree.Nodes[0];
             Answering(() => Call("resetLocalDatabaseToolStripMenuItem_Click", null, null), d => d.DialogResult = DialogResult.Yes);
             Assert.Equal(0, SettingsDao.getInstance().onlineSettings.Auctions.Count);
             Assert.Equal(4, SettingsDao.getInstance().settingsDataCache.PaymentTypes.Count);
-            Assert.Equal(6, Field<TreeView>("treeView").Nodes[0].Nodes.Count);
+            Assert.Equal(6, tree.Nodes[0].Nodes.Count);
+            tree.SelectedNode = tree.Nodes[0].Nodes[2];
+            Assert.Equal("internaltype=1", SettingsDao.getInstance().auctionView.RowFilter);
         }
 
         [Fact]
@@ -356,12 +374,14 @@ namespace galdelio.Tests
             OnlineSettings.AuctionsRow red = GoodAuction();
             window.Show();
             Field<DataGridView>("dataGrid").Columns["name"].Width = 234;
+            Field<SplitContainer>("splitContainer").SplitterDistance = 250;
             window.Close();
             using (GaldeLio next = new GaldeLio())
             {
                 next.Show();
                 Assert.Equal("Red bicycle", SettingsDao.getInstance().onlineSettings.Auctions.FindByofflineID(red.offlineID).auctionname);
-                Assert.Equal(234, ((DataGridView)typeof(GaldeLio).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Columns["name"].Width);
+                Assert.Equal(234, Dialogs.Field<DataGridView>(next, "dataGrid").Columns["name"].Width);
+                Assert.Equal(250, Dialogs.Field<SplitContainer>(next, "splitContainer").SplitterDistance);
             }
         }
 
