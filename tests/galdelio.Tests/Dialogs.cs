@@ -43,6 +43,10 @@ namespace galdelio.Tests
             timer.Start();
             open();
             timer.Dispose();
+            // The program's own dialogs stay bound to the settings cache until they are disposed;
+            // the configuration refresh changes that cache from its worker thread.
+            foreach (Form dialog in answered.Where(f => f.GetType().Assembly == typeof(GaldeLio).Assembly))
+                dialog.Dispose();
             return texts.ToArray();
         }
     }

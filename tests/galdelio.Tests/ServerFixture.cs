@@ -40,6 +40,10 @@ namespace galdelio.Tests
         /// </summary>
         public static GaldeLio StartWindow()
         {
+            // Mono's GDI+ is not thread-safe: the finalizers of the earlier tests' drawing objects
+            // run now, not on the finalizer thread while a window paints.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Properties.Settings.Default.webUsername = "demo";
             Properties.Settings.Default.webPassword = "demo";
             Properties.Settings.Default.lastSettingsUpdate = DateTime.Now;
