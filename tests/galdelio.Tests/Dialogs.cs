@@ -43,8 +43,8 @@ namespace galdelio.Tests
             timer.Start();
             open();
             timer.Dispose();
-            // The program's own dialogs stay bound to the settings cache until they are disposed;
-            // the configuration refresh changes that cache from its worker thread.
+            // The program never disposes its dialogs; disposed here, their drawing objects are not
+            // left to the finalizer thread, which Mono's GDI+ cannot share with a painting window.
             foreach (Form dialog in answered.Where(f => f.GetType().Assembly == typeof(GaldeLio).Assembly))
                 dialog.Dispose();
             return texts.ToArray();
