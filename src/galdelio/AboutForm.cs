@@ -21,7 +21,7 @@ namespace galdelio
         private static string lastChangeDate = "$Date: 2010-05-18 23:07:54 +0200 (Di, 18 Mai 2010) $";
         /// <summary>
         /// Returns the third part of the assembly version. For example, "1.0.1439.0" gives 1439.
-        /// The search for the second dot begins at index 2.
+        /// The search for the second dot begins after the first one.
         /// </summary>
         public static int getRevision(){
             string rev = "1000";
@@ -29,7 +29,7 @@ namespace galdelio
 
             try
             {
-                rev = rev.Substring(rev.IndexOf(".", 2) + 1); //after the second dot
+                rev = rev.Substring(rev.IndexOf(".", rev.IndexOf(".") + 1) + 1); //after the second dot
                 rev = rev.Substring(0, rev.IndexOf("."));  
             }
             catch (Exception)//could be zero...

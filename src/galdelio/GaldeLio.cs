@@ -453,6 +453,7 @@ namespace galdelio
             }
             form1.editObject = auctionsRow;
             DialogResult result = form1.ShowDialog();
+            form1.Dispose();
             AuctionsTools.calculateCosts(auctionsRow);
 
             if (result == DialogResult.OK)
@@ -759,6 +760,7 @@ namespace galdelio
         {
             publishReportMessage = "";
             OnlineSettings.AuctionsRow row = null;
+            String errorMessage = null;
             try
             {
                 row = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().auctionView[dataGrid.CurrentRow.Index].Row;
@@ -851,9 +853,17 @@ namespace galdelio
                 e.GetBaseException();
                 this.Invoke(m_ErrorMessageBox, strresources.ERROR_ACCOUNT);
             }
+            catch (System.Net.WebException err)
+            {
+                errorMessage = strresources.serverconnectionerror + "\n" + err;
+            }
             finally
             {
                 Object[] a = { "999999" };
+                if (errorMessage != null)
+                {
+                    a[0] = errorMessage;
+                }
                 this.Invoke(StatusForm.m_StatusFormClose, a);
                 if (row != null)
                 {
@@ -1314,7 +1324,7 @@ namespace galdelio
                     String text = e.Message + "\n";
                     text = text + e.InnerException + "\n";
                     text += e.StackTrace;
-                    System.Windows.Forms.MessageBox.Show(this, strresources.error, text);
+                    System.Windows.Forms.MessageBox.Show(this, text, strresources.error);
                 }
                 finally
                 {
@@ -2122,7 +2132,7 @@ namespace galdelio
                     OnlineSettings onlineSettings = SettingsDao.getInstance().onlineSettings;
                     onlineSettings.Clear();
                     onlineSettings.ReadXml(openFileDialogBackup.FileName);
-                    System.Windows.Forms.MessageBox.Show(this, strresources.success, strresources.restoredxauctions.Replace("{0}", SettingsDao.getInstance().onlineSettings.Auctions.Count.ToString()), MessageBoxButtons.OK);
+                    System.Windows.Forms.MessageBox.Show(this, strresources.restoredxauctions.Replace("{0}", SettingsDao.getInstance().onlineSettings.Auctions.Count.ToString()), strresources.success, MessageBoxButtons.OK);
                     onlineSettings.AcceptChanges();
                 }
             }
@@ -2537,6 +2547,8 @@ namespace galdelio
         private void resetLocalDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DialogResult result = System.Windows.Forms.MessageBox.Show(this, strresources.reallyresetlocaldatabase, strresources.warning, MessageBoxButtons.YesNo);
+            if (result != DialogResult.Yes)
+                return;
             // The nodes go first: clearing them selects others, and those need their folder rows.
             this.treeView.Nodes.Clear();
             if (result == DialogResult.Yes)

@@ -566,7 +566,15 @@ namespace galdelio
                 if (comboBoxcsvtype.SelectedIndex == 0) CsvParser.seperator = ';';
                 if (comboBoxcsvtype.SelectedIndex == 1) CsvParser.seperator = ',';
                 if (comboBoxcsvtype.SelectedIndex == 2) CsvParser.seperator = '\t';
-                DataTable dt = CsvParser.Parse(reader, headersActive);
+                DataTable dt;
+                try
+                {
+                    dt = CsvParser.Parse(reader, headersActive);
+                }
+                finally
+                {
+                    reader.Close();
+                }
                 linecount = dt.Rows.Count;
                 columnHeaders = new ArrayList();
                 if (dt.Columns.Count > 0)

@@ -101,17 +101,31 @@ namespace galdelio
             return comboBox;
         }
 
-        /// <summary>Fills every list with the headers once per step.</summary>
+        /// <summary>Fills every list with the headers, again whenever step 2 read other ones.</summary>
         public static void AddRanges(BaseStep step, ImportStep2 step2)
         {
             foreach (Control control in step.Controls)
             {
                 ComboBox comboBox = control as ComboBox;
-                if (comboBox != null && comboBox.Items.Count == 0 && step2.columnHeadersList != null)
+                if (comboBox != null && !ListsHeaders(comboBox, step2.columnHeadersList) && step2.columnHeadersList != null)
                 {
+                    comboBox.Items.Clear();
                     comboBox.Items.AddRange(step2.columnHeadersList);
                 }
             }
+        }
+
+        /// <summary>True when the list offers exactly these headers, in this order.</summary>
+        public static bool ListsHeaders(ComboBox comboBox, string[] headers)
+        {
+            if (headers == null || comboBox.Items.Count != headers.Length)
+                return false;
+            for (int i = 0; i < headers.Length; i++)
+            {
+                if (!Equals(comboBox.Items[i], headers[i]))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>Clears the selections and keeps the lists.</summary>

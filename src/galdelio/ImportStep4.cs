@@ -450,8 +450,8 @@ namespace galdelio
                 }
                 else if (combobox != null)
                 {
-                    // Clears only the selection. Because the items stay, addranges will not refill
-                    // the lists on the next show.
+                    // Clears only the selection. The items stay, and addranges refills the lists
+                    // on the next show only if step 2 read other headers.
                     combobox.SelectedIndex = -1;
                     continue;
                 }
@@ -486,15 +486,16 @@ namespace galdelio
 
         /// <summary>
         /// Fills every mapping box with the same headers. The guard checks only the description
-        /// box, so the lists are filled once per page instance and later calls leave them
-        /// unchanged.
+        /// box: while it lists the headers of step 2, later calls leave the lists unchanged.
         /// </summary>
         private void addranges(ImportStep2 step2)
         {
-            if (this.comboBoxAuctionDescription.Items.Count > 0)
+            if (ImportStepLayout.ListsHeaders(this.comboBoxAuctionDescription, step2.columnHeadersList))
             {
                 return;
             }
+            foreach (ComboBox comboBox in new[] { comboBoxAuctionDescription, comboBoxDuration, comboBoxPayment, comboBoxPrice, comboBoxProlongAuction, comboBoxShipping, comboBoxStartBid, comboBoxWarranty })
+                comboBox.Items.Clear();
             this.comboBoxAuctionDescription.Items.AddRange(step2.columnHeadersList);
             this.comboBoxDuration.Items.AddRange(step2.columnHeadersList);
             this.comboBoxPayment.Items.AddRange(step2.columnHeadersList);

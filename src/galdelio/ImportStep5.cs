@@ -435,15 +435,16 @@ namespace galdelio
         }
 
         /// <summary>
-        /// Loads the headers only once. If the highlights combo box already has items, all six
-        /// boxes are assumed filled. So headers from a file chosen later in Step2 are not reloaded
-        /// while the list is non-empty.
+        /// Loads the headers into all six boxes, and again when a file chosen later in Step2 has
+        /// other headers than the highlights combo box lists.
         /// </summary>
         private void addranges(ImportStep2 step2)
         {
-            if (comboBoxHighlights.Items.Count > 0)
+            if (ImportStepLayout.ListsHeaders(comboBoxHighlights, step2.columnHeadersList))
                 return;
 
+            foreach (ComboBox comboBox in new[] { comboBoxHighlights, comboBoxZip, comboBoxCity, comboBoxCountryAuction, comboBoxShippingCost, comboBoxDefaultText })
+                comboBox.Items.Clear();
             comboBoxHighlights.Items.AddRange(step2.columnHeadersList);
             comboBoxZip.Items.AddRange(step2.columnHeadersList);
             comboBoxCity.Items.AddRange(step2.columnHeadersList);

@@ -124,6 +124,7 @@ namespace galdelio
             ImportStepImport stepImport = Wizard.GetStep("StepImport") as ImportStepImport;
 
             itemsPrepared.Items.Clear();
+            listReport.Items.Clear();
 
             int cnt = stepImport.importCount;
             // The count is put in by plain text replacement of "{0}", so any other braces in the

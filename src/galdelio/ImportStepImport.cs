@@ -242,42 +242,42 @@ namespace galdelio {
                     //turbolister pictures 
                     SetOf<string> localPictures = new SetOf<string>();
                     if(columnPic1 != null){
-                        if(columnPic1.IndexOf("http://") == 0){
+                        if(columnPic1.IndexOf("http://") == 0 || columnPic1.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic1+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic1, localPictures);
                         }
                     }
                     if(columnPic2 != null){
-                        if(columnPic2.IndexOf("http://") == 0){
+                        if(columnPic2.IndexOf("http://") == 0 || columnPic2.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic2+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic2, localPictures);
                         }
                     }
                     if(columnPic3 != null){
-                        if(columnPic3.IndexOf("http://") == 0){
+                        if(columnPic3.IndexOf("http://") == 0 || columnPic3.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic3+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic3, localPictures);
                         }
                     }
                     if(columnPic4 != null){
-                        if(columnPic4.IndexOf("http://") == 0){
+                        if(columnPic4.IndexOf("http://") == 0 || columnPic4.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic4+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic4, localPictures);
                         }
                     }
                     if(columnPic5 != null){
-                        if(columnPic5.IndexOf("http://") == 0){
+                        if(columnPic5.IndexOf("http://") == 0 || columnPic5.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic5+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic5, localPictures);
                         }
                     }
                     if(columnPic6 != null){
-                        if(columnPic6.IndexOf("http://") == 0){
+                        if(columnPic6.IndexOf("http://") == 0 || columnPic6.IndexOf("https://") == 0){
                             columnAuctionDescription += "<br/> <img src=\""+columnPic6+"\"/>";
                         }else{
                             localPictures = findTurboListerPictures(columnPic6, localPictures);

@@ -58,10 +58,10 @@ namespace galdelio
         #region reading and writing of internal settings file
         void mlSettingsForm_Load(object sender, EventArgs e)
         {
-            // Username and Password
-            this.textboxUsername.DataBindings.Add(new Binding("Text", global::galdelio.Properties.Settings.Default, "webUsername"));
-            this.textBoxPassword.DataBindings.Add(new Binding("Text", global::galdelio.Properties.Settings.Default, "webPassword"));
-            certificateCheck.DataBindings.Add(new Binding("Checked", global::galdelio.Properties.Settings.Default, "disableSecurity"));
+            // Username and Password: written to the settings by OK only, so Cancel leaves them
+            this.textboxUsername.DataBindings.Add(new Binding("Text", global::galdelio.Properties.Settings.Default, "webUsername", false, DataSourceUpdateMode.Never));
+            this.textBoxPassword.DataBindings.Add(new Binding("Text", global::galdelio.Properties.Settings.Default, "webPassword", false, DataSourceUpdateMode.Never));
+            certificateCheck.DataBindings.Add(new Binding("Checked", global::galdelio.Properties.Settings.Default, "disableSecurity", false, DataSourceUpdateMode.Never));
             // Tree
             this.treeViewSettings.Nodes.Add("authentication", strresources.settingsAuthentication);
             this.treeViewSettings.Nodes.Add("various", strresources.settingsVarious);
@@ -183,6 +183,9 @@ namespace galdelio
         // Tallennus
         private void ok_Click(object sender, EventArgs e)
         {
+            textboxUsername.DataBindings["Text"].WriteValue();
+            textBoxPassword.DataBindings["Text"].WriteValue();
+            certificateCheck.DataBindings["Checked"].WriteValue();
 
             CheckedListBox.ObjectCollection js = this.paymentTypeCheckedListBox.Items;
             // Putsataan teksit ja Tehdään niistä ID maksutavasta alla olevilla objecteilla 

@@ -135,10 +135,17 @@ namespace galdelio.Tests
             Properties.Settings.Default.defaultAuctionPayment = "2,";
             SettingsDao.getInstance().refreshOnlineSettings("paymentTypes");
             SettingsDao.getInstance().refreshOnlineSettings("countrys");
+            string other = Path.Combine(folder, "other.csv");
+            File.WriteAllText(other, "title;cost\r\nLamp;3\r\n");
+            ChooseFile(other, "radioButtonTextCSV");
+            wizard.MoveNext();
+            wizard.MoveNext();
+            Assert.IsType<ImportStep5>(Current);
+            wizard.MoveTo("Step1");
             string file = Path.Combine(folder, "rules.csv");
-            File.WriteAllText(file, "name;pay;country;ship;qty;days\r\n"
-                + "A;paypal, Bank transfer;AT;yes;3;10\r\n"
-                + "B;cheque;2;Buyer pays;x;y\r\n");
+            File.WriteAllText(file, "name;pay;country;ship;qty;days;pic\r\n"
+                + "A;paypal, Bank transfer;AT;yes;3;10;https://example.org/a.jpg\r\n"
+                + "B;cheque;2;Buyer pays;x;y;\r\n");
             ChooseFile(file, "radioButtonTextCSV");
             Set(wizard.GetStep("Step3"), "comboBoxAuctionname", "SelectedItem", "name");
             Set(wizard.GetStep("Step3"), "comboBoxQuantity", "SelectedItem", "qty");
@@ -148,6 +155,8 @@ namespace galdelio.Tests
             wizard.MoveNext();
             Set(wizard.GetStep("Step5"), "comboBoxCountryAuction", "SelectedItem", "country");
             Set(wizard.GetStep("Step5"), "comboBoxShippingCost", "SelectedItem", "ship");
+            wizard.MoveNext();
+            Set(wizard.GetStep("Step6"), "comboBoxPic1", "SelectedItem", "pic");
             ImportToTheEnd();
 
             OnlineSettings.AuctionsRow a = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().onlineSettings.Auctions.Select("auctionname = 'A'")[0];
@@ -162,6 +171,7 @@ namespace galdelio.Tests
             Assert.Equal(0, b.amount);
             Assert.Equal(10, a.duration);
             Assert.Equal(0, b.duration);
+            Assert.Contains("<img src=\"https://example.org/a.jpg\"/>", a.description);
         }
     }
 }

@@ -319,6 +319,24 @@ namespace galdelio.Tests
             });
             Assert.Equal("Lübeck", Properties.Settings.Default.defaultAuctionCity);
             Assert.Equal("2,3,", Properties.Settings.Default.defaultAuctionPayment);
+
+            // The account fields: OK stores them, Cancel leaves the stored ones after the field
+            // was left (which validates it).
+            Answering(() => Call("settingsToolStripMenuItem_Click", null, null), d =>
+            {
+                Dialogs.Field<TextBox>(d, "textboxUsername").Text = "seller";
+                Ok(d);
+            });
+            Assert.Equal("seller", Properties.Settings.Default.webUsername);
+            Answering(() => Call("settingsToolStripMenuItem_Click", null, null), d =>
+            {
+                Dialogs.Field<TextBox>(d, "textboxUsername").Text = "someone";
+                Dialogs.Field<TextBox>(d, "textBoxPassword").Text = "secret";
+                d.ValidateChildren();
+                ((Button)d.CancelButton).PerformClick();
+            });
+            Assert.Equal("seller", Properties.Settings.Default.webUsername);
+            Assert.Equal("demo", Properties.Settings.Default.webPassword);
         }
 
         [Fact]
@@ -405,6 +423,21 @@ namespace galdelio.Tests
                     last = client.DownloadString(server + "/preview/" + i);
             }
             Assert.Contains("<h1>Red bicycle</h1>", last);
+
+            // With the server unreachable the preview reports the connection error.
+            System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = "http://127.0.0.1:" + ((System.Net.IPEndPoint)closed.LocalEndpoint).Port + "/auctionsservice.asmx";
+            closed.Stop();
+            try
+            {
+                shown = Answering(() => Call("previewAuction"), d => d.Close());
+            }
+            finally
+            {
+                Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = server + "/auctionsservice.asmx";
+            }
+            Assert.Contains(shown, text => text != null && text.Contains(strresources.serverconnectionerror));
         }
 
         [Fact]

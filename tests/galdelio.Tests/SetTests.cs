@@ -81,6 +81,69 @@ namespace galdelio.Tests
             Assert.False(xor.Contains(3));
         }
 
+        private enum Size : byte { Small = 1, Large = 2 }
+
+        [Fact]
+        public void SetOfSmallIntegralTypesKeepsTheirValues()
+        {
+            SetOf<byte> bytes = new SetOf<byte>(new byte[] { 7, 3 });
+            Assert.True(bytes.Contains((byte)7));
+            Assert.Equal(new ArrayList { (byte)3, (byte)7 }, Members(bytes));
+            SetOf<short> shorts = new SetOf<short>();
+            Assert.True(shorts.Add((short)-4));
+            Assert.True(new SetOf<char>(new[] { 'x' }).Contains('x'));
+            Assert.True(new SetOf<bool>(new[] { true }).Contains(true));
+            SetOf<Size> sizes = new SetOf<Size>(new[] { Size.Large });
+            Assert.True(sizes.Contains(Size.Large));
+            Assert.False(sizes.Contains(Size.Small));
+        }
+
+        [Fact]
+        public void BulkOperationsTryEveryElementAndRetainKeepsTheOverlap()
+        {
+            SetOfInts ints = new SetOfInts();
+            ints.Add(1);
+            Assert.True(ints.AddAll(new[] { 1, 3, 4 }));
+            Assert.Equal(new ArrayList { 1, 3, 4 }, Members(ints));
+            Assert.True(ints.RemoveAll(new[] { 9, 3 }));
+            Assert.Equal(new ArrayList { 1, 4 }, Members(ints));
+            ints.Add(5);
+            Assert.True(ints.RetainAll(new[] { 4, 5, 7 }));
+            Assert.Equal(new ArrayList { 4, 5 }, Members(ints));
+
+            SetOfInts16 bits = new SetOfInts16();
+            bits.Add(1);
+            Assert.True(bits.AddAll(new[] { 1, 3 }));
+            Assert.Equal(new ArrayList { 1, 3 }, Members(bits));
+            Assert.True(bits.RemoveAll(new[] { 9, 3 }));
+            Assert.Equal(new ArrayList { 1 }, Members(bits));
+        }
+
+        [Fact]
+        public void EqualSetsFindEachOtherAsHashKeys()
+        {
+            Hashtable table = new Hashtable { { new SetOf<string>(new[] { "a", "b" }), "found" } };
+            Assert.Equal("found", table[new SetOf<string>(new[] { "b", "a" })]);
+        }
+
+        [Fact]
+        public void AnInfiniteOperandMakesAnInfiniteResult()
+        {
+            HashedSet one = new HashedSet(new[] { 1 });
+            ISet xor = Sets.ExclusiveOr(UniversalSet.u, one);
+            Assert.Equal(-1, xor.Count);
+            Assert.False(xor.Contains(1));
+            Assert.Contains("^", xor.ToString());
+
+            foreach (ISet complement in new[] { UniversalSet.u.ExclusiveOr(one), UniversalSet.u.Minus(one) })
+            {
+                Assert.NotSame(one, complement);
+                Assert.False(complement.Contains(1));
+                Assert.True(complement.Contains(2));
+                Assert.Equal(-1, complement.Count);
+            }
+        }
+
         [Fact]
         public void EmptyOperandsShortCut()
         {

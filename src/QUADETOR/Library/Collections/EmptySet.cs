@@ -35,8 +35,8 @@ namespace QUADETOR.Library.Collections
 
 		public bool ContainsAll(ICollection c)
 		{
-			// Gives false even for an empty collection, though every set contains the empty set.
-			return false;
+			// Only an empty collection is contained in the empty set.
+			return c.Count == 0;
 		}
 
 		public ISet ExclusiveOr(ISet a)

@@ -43,9 +43,9 @@ namespace QUADETOR.Library.Collections{
 				return 0;
 			}
 			
-			// -1 is returned only when both operands report -1. Otherwise both operands are
+			// -1 is returned when either operand reports -1. Otherwise both operands are
 			// enumerated.
-			if ( count1 == -1 && count2 == -1 ) {
+			if ( count1 == -1 || count2 == -1 ) {
 				return -1;
 			}
 						
@@ -73,7 +73,7 @@ namespace QUADETOR.Library.Collections{
 			
 			// Because this is an iterator, the check runs on the first MoveNext, not when
 			// GetEnumerator is called.
-			if ( count1 == -1 && count2 == -1 ) {
+			if ( count1 == -1 || count2 == -1 ) {
 				throw new Exception ( "Cannot enumerate infinite sets" );
 			}
 

@@ -57,35 +57,36 @@ namespace QUADETOR.Library.Collections{
 		#region IModifyableCollection Members
 		
 		/// <summary>
-		/// Stops at the first element that Add rejects and returns false. Earlier elements stay
-		/// added and later ones are not tried.
+		/// Tries every element and returns true when at least one was added.
 		/// </summary>
 		public virtual bool AddAll(ICollection c) {
+			bool changed = false;
 			foreach ( object o in c ) {
-				if ( ! this.Add( o ) ) {
-					return false;
-				}
+				changed |= this.Add( o );
 			}
-			return true;
+			return changed;
 		}
 		
 		/// <summary>
-		/// Same early stop as AddAll: the first element that Remove reports absent ends the loop.
+		/// Tries every element and returns true when at least one was removed.
 		/// </summary>
 		public virtual bool RemoveAll(ICollection c) {
+			bool changed = false;
 			foreach ( object o in c ) {
-				if ( ! this.Remove( o ) ) {
-					return false;
-				}
+				changed |= this.Remove( o );
 			}
-			return true;
+			return changed;
 		}
 	
 		public virtual bool RetainAll(ICollection c) {
-			// Clears first, so the result holds the elements of c, not their overlap with the old
-			// contents.
-			Clear();
-			return AddAll(c);
+			// Removes the elements that c lacks, so the result is the overlap of the old contents
+			// and c.
+			ArrayList kept = new ArrayList( c );
+			ArrayList drop = new ArrayList();
+			foreach ( object o in this ) {
+				if ( ! kept.Contains( o ) ) drop.Add( o );
+			}
+			return RemoveAll( drop );
 		}
 		
 		#endregion
@@ -151,7 +152,13 @@ namespace QUADETOR.Library.Collections{
 		}
 
 		public override int GetHashCode() {
-			return base.GetHashCode ();
+			// Equal sets hold the same elements, so their combined hashes agree; an infinite set
+			// gives -1, an empty one 0 like EmptySet.
+			int hash = Count;
+			if ( hash != -1 ) {
+				foreach ( object o in this ) hash ^= o.GetHashCode();
+			}
+			return hash;
 		}
 
 		#endregion

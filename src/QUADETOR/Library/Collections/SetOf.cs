@@ -17,10 +17,10 @@ namespace QUADETOR.Library.Collections
 
 		private void Initialise()
 		{
-			// Enums are checked first because GetTypeCode reports an enum's underlying type, and
-			// every enum goes to SetOfInts whatever that type is.
+			// SetOfInts stores only values that unbox as an int: Int32 and enums based on it. An
+			// enum on another type falls through to its underlying type's case below.
 			Type type = typeof(T);
-			if (type.IsEnum)
+			if (type.IsEnum && Enum.GetUnderlyingType(type) == typeof(int))
 			{
 				_internalSet = new SetOfInts();
 				return;
@@ -28,18 +28,17 @@ namespace QUADETOR.Library.Collections
 			TypeCode tc = Type.GetTypeCode(type);
 			switch (tc)
 			{
-				// Only types of 32 bits or fewer use SetOfInts; Int64, UInt64 and all other types
-				// fall to the hashed set.
+				case TypeCode.Int32:
+					_internalSet = new SetOfInts();
+					return;
+				// The other small types, Int64, UInt64 and all other types fall to the hashed set.
 				case TypeCode.Boolean:
 				case TypeCode.Char:
 				case TypeCode.SByte:
 				case TypeCode.Byte:
 				case TypeCode.Int16:
 				case TypeCode.UInt16:
-				case TypeCode.Int32:
 				case TypeCode.UInt32:
-					_internalSet = new SetOfInts();
-					return;
 				default:
 					_internalSet = new HashedSet();
 					return;

@@ -173,19 +173,20 @@ namespace QUADETOR.Library.Collections {
 			}
 		}
 		public bool AddAll(ICollection c) {
+			bool changed = false;
 			foreach (object o in c) {
-				// Stops at the first value that was already present or not an int, leaving earlier
-				// additions in place.
-				if (!Add(o)) return false;
+				// Values already present or not an int are skipped; the rest are still added.
+				changed |= Add(o);
 			}
-			return true;
+			return changed;
 		}
 		public bool RemoveAll(ICollection c) {
+			bool changed = false;
 			foreach (object o in c) {
-				// Stops at the first value not present, leaving earlier removals in place.
-				if (!Remove(o)) return false;
+				// Values not present are skipped; the rest are still removed.
+				changed |= Remove(o);
 			}
-			return true;
+			return changed;
 		}
 		public bool RetainAll(ICollection c) {
 			throw new Exception("The method or operation is not implemented.");

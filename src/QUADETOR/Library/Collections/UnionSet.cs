@@ -55,9 +55,8 @@ namespace QUADETOR.Library.Collections {
 		public override IEnumerator GetEnumerator() {
 			int n1 = (_set1 != null) ? _set1.Count : 0;
 			int n2 = (_set2 != null) ? _set2.Count : 0;
-			// Only one infinite operand is rejected here; if just one is infinite, enumerating it
-			// later throws or never ends.
-			if (n1 == -1 && n2 == -1) throw new Exception("Cannot enumerate infinite sets");
+			// An infinite operand makes the union infinite, so it cannot be enumerated.
+			if (n1 == -1 || n2 == -1) throw new Exception("Cannot enumerate infinite sets");
 			// The smaller set is enumerated first, filtered against the larger, then the larger
 			// set is yielded in full.
 			if (n1 <= n2) {

@@ -31,8 +31,8 @@ namespace QUADETOR.Library.Collections {
 			return true; // we contain it
 		}
 		public ISet ExclusiveOr(ISet a) {
-			// Returns a itself, not its complement, and not a copy.
-			return a;
+			// Everything that a lacks: the complement of a.
+			return new MinusSet(u, a);
 		}
 		public ISet Intersect(ISet a) {
 			// Every member of a is also a member here, so the intersection is a itself, shared
@@ -43,8 +43,8 @@ namespace QUADETOR.Library.Collections {
 			get { return false;}
 		}
 		public ISet Minus(ISet a) {
-			// Any set removed from the universal set leaves it unchanged in this model.
-			return u;
+			// Everything that a lacks: the complement of a.
+			return new MinusSet(u, a);
 		}
 		public bool Remove(object o) {
 			throw new Exception("Removing from the universal set not allowed");
