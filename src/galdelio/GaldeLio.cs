@@ -2258,6 +2258,7 @@ namespace galdelio
             }
             else
             {
+                auctionsRow.AcceptChanges();
                 String errorMessage = "";
                 if (!checkAuction(auctionsRow, out errorMessage))
                 {

@@ -233,6 +233,11 @@ namespace galdelio.Tests
             Assert.Equal(new object[] { 1, "Kiel", 12.0, "1,4,", "bold," },
                 new object[] { created.internaltype, created.city, created.bidmin, created.paymenttype, created.auctionOptions });
             Assert.Contains(shown, text => text != null && text.Contains(strresources.auctionerror_auctiontitelwrong));
+
+            // Previewing the new auction leaves it in place.
+            SelectInGrid(created);
+            Answering(() => Call("previewAuction"), d => d.Close());
+            Assert.Same(created, auctions.FindByofflineID(created.offlineID));
         }
 
         [Fact]
