@@ -430,10 +430,7 @@ namespace galdelio.Tests
             Assert.Contains("<h1>Red bicycle</h1>", last);
 
             // With the server unreachable the preview reports the connection error.
-            System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            closed.Start();
-            Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = "http://127.0.0.1:" + ((System.Net.IPEndPoint)closed.LocalEndpoint).Port + "/auctionsservice.asmx";
-            closed.Stop();
+            Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = "http://127.0.0.1:" + ServerFixture.FreePort() + "/auctionsservice.asmx";
             try
             {
                 shown = Answering(() => Call("previewAuction"), d => d.Close());

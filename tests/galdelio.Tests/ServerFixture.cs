@@ -18,12 +18,19 @@ namespace galdelio.Tests
     {
         public readonly AuctionServer.AuctionServer Server;
 
-        public ServerFixture()
+        /// <summary>A port of 127.0.0.1 that nothing listens on.</summary>
+        public static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        public ServerFixture()
+        {
+            int port = FreePort();
             Server = new AuctionServer.AuctionServer(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
             Server.Start();
             Properties.Settings.Default["galdelio_com_talvanex_www_auctionsService"] = "http://127.0.0.1:" + port + "/auctionsservice.asmx";
