@@ -10,7 +10,7 @@ namespace Iesi.Collections
 	[Serializable]
 	[ComVisible(true)]
 	public class HashedSet : DictionarySet {
-		#region Construstors
+		#region Constructors
 
 		/// <summary>
 		/// Creates a new, empty HashedSet.
