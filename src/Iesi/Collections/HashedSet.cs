@@ -26,7 +26,7 @@ namespace Iesi.Collections
 		/// given ICollection.
 		/// </summary>
 		/// <param name="initialValues"></param>
-		public HashedSet( System.Collections.ICollection initialValues ) : this() {
+		public HashedSet( ICollection initialValues ) : this() {
 			// Chaining to this() creates the dictionary before AddAll runs.
 			this.AddAll( initialValues );		
 		}

@@ -20,7 +20,7 @@ namespace Iesi.Collections
 			this.InternalDictionary = new HybridDictionary();
 		}
 		
-		public HybridSet( System.Collections.ICollection initialValues ) : this() {
+		public HybridSet( ICollection initialValues ) : this() {
 			this.AddAll( initialValues );		
 		}
 		#endregion

@@ -19,7 +19,7 @@ namespace Iesi.Collections
 			this.InternalDictionary = new ListDictionary();				
 		}
 		
-		public ListSet( System.Collections.ICollection initialValues ) : this() {
+		public ListSet( ICollection initialValues ) : this() {
 			this.AddAll( initialValues );		
 		}
 		#endregion
