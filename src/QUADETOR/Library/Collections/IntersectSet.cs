@@ -10,7 +10,7 @@ namespace QUADETOR.Library.Collections {
 	public class IntersectSet : BinarySetOperatorSet {
 		#region Constructor
 		//------[Constructors]-------------
-		public IntersectSet(Iesi.Collections.ISet set1, Iesi.Collections.ISet set2) 
+		public IntersectSet(ISet set1, ISet set2) 
 			: base (set1, set2) {
 		}
 		#endregion

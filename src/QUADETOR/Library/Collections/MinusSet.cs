@@ -10,7 +10,7 @@ namespace QUADETOR.Library.Collections {
 	public class MinusSet : BinarySetOperatorSet {
 		#region Constructor
 		//-------[Constructor]-----------
-		public MinusSet(Iesi.Collections.ISet set1, Iesi.Collections.ISet set2) 
+		public MinusSet(ISet set1, ISet set2) 
 			: base (set1, set2) {
 		}
 		#endregion

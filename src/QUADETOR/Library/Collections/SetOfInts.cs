@@ -327,7 +327,7 @@ namespace QUADETOR.Library.Collections{
 		#region ITypedCollection Members
 
 		public override Type GetElementType() {
-			return typeof(System.Int32);
+			return typeof(int);
 		}
 
 		#endregion

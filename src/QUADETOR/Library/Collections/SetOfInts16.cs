@@ -7,7 +7,7 @@ namespace QUADETOR.Library.Collections {
 	/// <summary>
 	/// A value type holding members 0 to 15 as bits of one short; bit i set means i is in the set.
 	/// </summary>
-	public struct SetOfInts16 : Iesi.Collections.ISet {
+	public struct SetOfInts16 : ISet {
 		private short _bits;
 
 		#region Constructors
@@ -21,18 +21,18 @@ namespace QUADETOR.Library.Collections {
 		#endregion
 		#region OperatorsProps Implementations
 		//-----[Operators/Props Implementations]------
-		public Iesi.Collections.ISet Union(Iesi.Collections.ISet a) {
+		public ISet Union(ISet a) {
 			// Two bit sets combine directly by bitwise OR; any other set gets a lazy union.
 			if (a is SetOfInts16)
 				return Union((SetOfInts16)a);
 			else
-				return new QUADETOR.Library.Collections.UnionSet(this, a);
+				return new UnionSet(this, a);
 		}
 		public SetOfInts16 Union(SetOfInts16 a) {
 			short val = (short)(_bits | a._bits);
 			return new SetOfInts16(val);
 		}
-		public Iesi.Collections.ISet Intersect(Iesi.Collections.ISet a) {
+		public ISet Intersect(ISet a) {
 			if (a is SetOfInts16)
 				return Intersect((SetOfInts16)a);
 			else
@@ -42,7 +42,7 @@ namespace QUADETOR.Library.Collections {
 			short val = (short)(_bits & a._bits);
 			return new SetOfInts16(val);
 		}
-		public Iesi.Collections.ISet Minus(Iesi.Collections.ISet a) {
+		public ISet Minus(ISet a) {
 			if (a is SetOfInts16)
 				return Minus((SetOfInts16)a);
 			else
@@ -54,7 +54,7 @@ namespace QUADETOR.Library.Collections {
 			short val = (short)(_bits & ~a._bits);
 			return new SetOfInts16(val);
 		}
-		public Iesi.Collections.ISet ExclusiveOr(Iesi.Collections.ISet a) {
+		public ISet ExclusiveOr(ISet a) {
 			if (a is SetOfInts16)
 				return ExclusiveOr((SetOfInts16)a);
 			else

@@ -39,7 +39,7 @@ namespace QUADETOR.Library.Collections {
 			// An empty operand returns a clone of the other rather than building a lazy union.
 			if (a.IsEmpty) return (ISet)b.Clone();
 			if (b.IsEmpty) return (ISet)a.Clone();
-			return new QUADETOR.Library.Collections.UnionSet(a, b);
+			return new UnionSet(a, b);
 		}
 		/// <summary>
 		/// The intersection (AND) of two sets

@@ -10,7 +10,7 @@ namespace QUADETOR.Library.Collections {
 	public class UnionSet : BinarySetOperatorSet {
 		#region Constructor
 		//------[Constructor]------------------
-		public UnionSet(Iesi.Collections.ISet set1, ISet set2) 
+		public UnionSet(ISet set1, ISet set2) 
 			: base (set1, set2) {
 		}
 		#endregion
