@@ -22,15 +22,8 @@ namespace QUADETOR.Library.Collections{
 		}
 
 		public override bool Contains(object o) {
-			bool contains1 = false;
-			bool contains2 = false;
-			
-			if ( _set1 != null && _set1.Contains( o ) ) {
-				contains1 = true;
-			}
-			if ( _set2 != null && _set2.Contains( o ) ) {
-				contains2 = true;
-			}
+			bool contains1 = _set1 != null && _set1.Contains( o );
+			bool contains2 = _set2 != null && _set2.Contains( o );
 
 			return contains1 ^ contains2;
 		}

@@ -18,11 +18,9 @@ namespace QUADETOR.Library.Collections {
 		protected override string GetOperatorName() { return "-"; }
 		//------[Overriden Methods]---------------
 		public override bool Contains(object o) {
-			bool b1 = false;
-			bool b2 = false;
-			if (_set1 != null && _set1.Contains(o)) b1 = true;
-			if (_set2 != null && _set2.Contains(o)) b2 = true;
-			return (b1 && !b2);
+			bool contains1 = _set1 != null && _set1.Contains(o);
+			bool contains2 = _set2 != null && _set2.Contains(o);
+			return contains1 && !contains2;
 		}
 		protected override int GetCount() {
 			int n1 = (_set1 != null) ? _set1.Count : 0;

@@ -28,9 +28,7 @@ namespace QUADETOR.Library.Collections {
 		public override bool Contains(object o) {
 			// Both bounds are inclusive; o is compared against T through IComparable, so its type
 			// must suit T's CompareTo.
-			bool b1 = (m_First.CompareTo(o) <= 0);
-            bool b2 = (m_Last.CompareTo(o) >= 0);
-			return b1 && b2;
+			return m_First.CompareTo(o) <= 0 && m_Last.CompareTo(o) >= 0;
 		}
 
 		public override bool Add(object o) {

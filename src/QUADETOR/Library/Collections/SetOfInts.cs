@@ -227,9 +227,9 @@ namespace QUADETOR.Library.Collections{
 
 			// Returns true only when the bit actually changed, which is what Add and Remove
 			// report.
-			bool old = ! ( _bitArray[index] == val ); 
+			bool changed = _bitArray[index] != val;
 			_bitArray.Set( index, val);
-			return old;
+			return changed;
 		}
 
 		public void SetRange ( int first, int last, bool val ){

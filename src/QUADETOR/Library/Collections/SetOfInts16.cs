@@ -29,8 +29,7 @@ namespace QUADETOR.Library.Collections {
 				return new UnionSet(this, a);
 		}
 		public SetOfInts16 Union(SetOfInts16 a) {
-			short val = (short)(_bits | a._bits);
-			return new SetOfInts16(val);
+			return new SetOfInts16((short)(_bits | a._bits));
 		}
 		public ISet Intersect(ISet a) {
 			if (a is SetOfInts16)
@@ -39,8 +38,7 @@ namespace QUADETOR.Library.Collections {
 				return new IntersectSet(this, a);
 		}
 		public SetOfInts16 Intersect(SetOfInts16 a) {
-			short val = (short)(_bits & a._bits);
-			return new SetOfInts16(val);
+			return new SetOfInts16((short)(_bits & a._bits));
 		}
 		public ISet Minus(ISet a) {
 			if (a is SetOfInts16)
@@ -51,8 +49,7 @@ namespace QUADETOR.Library.Collections {
 		public SetOfInts16 Minus(SetOfInts16 a) {
 			// AND with the complement clears every bit set in a, e.g. 0b0110 minus 0b0010 gives
 			// 0b0100.
-			short val = (short)(_bits & ~a._bits);
-			return new SetOfInts16(val);
+			return new SetOfInts16((short)(_bits & ~a._bits));
 		}
 		public ISet ExclusiveOr(ISet a) {
 			if (a is SetOfInts16)
@@ -61,16 +58,14 @@ namespace QUADETOR.Library.Collections {
 				return new ExclusiveOrSet(this, a);
 		}
 		public SetOfInts16 ExclusiveOr(SetOfInts16 a) {
-			short val = (short)(_bits ^ a._bits);
-			return new SetOfInts16(val);
+			return new SetOfInts16((short)(_bits ^ a._bits));
 		}
 
 		public bool Contains(int i) {
             // Only 0 to 15 fit in 16 bits; anything else is simply absent.
             if (i < 0 || i > (sizeof(Int16) * 8) - 1) return false;
 			// Shift binds tighter than AND, so this tests bit i of _bits.
-			int loc = _bits & 1 << i;
-			return (loc != 0);
+			return (_bits & 1 << i) != 0;
 		}
 		public bool Contains(object o) {
 			if (o == null) return false;

@@ -20,11 +20,9 @@ namespace QUADETOR.Library.Collections {
 		public override bool Contains(object o) {
 			// Membership is true when either operand holds the value; a null operand counts as
 			// empty.
-			bool a = false;
-			bool b = false;
-			if (_set1 != null && _set1.Contains(o)) a = true;
-			if (_set2 != null && _set2.Contains(o)) b = true;
-            return a || b;
+			bool contains1 = _set1 != null && _set1.Contains(o);
+			bool contains2 = _set2 != null && _set2.Contains(o);
+			return contains1 || contains2;
 		}
 		protected override int GetCount() {
 			// A count of -1 marks an infinite operand, so it must be tested before any enumeration
