@@ -5,8 +5,8 @@ using Iesi.Collections;
 namespace QUADETOR.Library.Collections
 {
 	/// <summary>
-	/// Typed wrapper over an untyped ISet: values of type T only, kept in a SetOfInts for enums and
-	/// small integral types, otherwise in a HashedSet.
+	/// Typed wrapper over an untyped ISet: values of type T only, kept in a SetOfInts for Int32 and
+	/// enums based on it, otherwise in a HashedSet.
 	/// </summary>
 	public class SetOf<T> : SetBase
 	{
