@@ -803,7 +803,7 @@ resources.ApplyResources(this.toolStripLabelSearch, "toolStripLabelSearch");
 // 
 resources.ApplyResources(this.toolStripTextBoxSearch, "toolStripTextBoxSearch");
 this.toolStripTextBoxSearch.Name = "toolStripTextBoxSearch";
-this.toolStripTextBoxSearch.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.toolStripTextBox1_KeyUp);
+this.toolStripTextBoxSearch.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.toolStripTextBoxSearch_KeyUp);
 // 
 // openFileDialogBackup
 // 

@@ -421,7 +421,7 @@ namespace galdelio
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             mlSettingsForm form1 = new mlSettingsForm();
-            form1.auctíonsDataSource = SettingsDao.getInstance().onlineSettings;
+            form1.auctionsDataSource = SettingsDao.getInstance().onlineSettings;
             form1.paymentTypesDataSource = SettingsDao.getInstance().settingsDataCache;
             form1.shipMethodsDataSource = SettingsDao.getInstance().settingsDataCache;
             form1.countriesDataSource = SettingsDao.getInstance().settingsDataCache;
@@ -685,7 +685,7 @@ namespace galdelio
             {
                 m_statusForm = new StatusForm();
                 m_statusForm.Text = strresources.loadingdatafromsiteauctions;
-                m_WorkerThread = new Thread(refreshAucionsWorker);
+                m_WorkerThread = new Thread(refreshAuctionsWorker);
                 m_WorkerThread.Name = "Update Auctions Thread";
                 m_WorkerThread.Start();
                 m_statusForm.percentageComplete = 5;
@@ -706,7 +706,7 @@ namespace galdelio
         /// <summary>
         /// Holt sich alle Auktionen/Autionen vom Server. Diese Methode läuft im Hintergrund und kommuniziert mit genau einem Statusdialog.
         /// </summary>
-        public void refreshAucionsWorker()
+        public void refreshAuctionsWorker()
         {
             int percent = 0;
             String errorMessage = null;
@@ -2083,7 +2083,7 @@ namespace galdelio
         /// </summary>
         /// <param name="sender">Event source</param>
         /// <param name="e">Event</param>
-        private void toolStripTextBox1_KeyUp(object sender, KeyEventArgs e)
+        private void toolStripTextBoxSearch_KeyUp(object sender, KeyEventArgs e)
         {
             String filter = "1=1 ";
             if (currentFilterString != null && currentFilterString.Length > 0)

@@ -341,7 +341,7 @@ namespace galdelio
         // Properties for various datasources
 
         #region datasources
-        public OnlineSettings auctíonsDataSource {
+        public OnlineSettings auctionsDataSource {
             set {
                 this.auctionsBindingSource.DataSource = value;
             }

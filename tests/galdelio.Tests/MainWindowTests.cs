@@ -206,7 +206,7 @@ namespace galdelio.Tests
             tree.SelectedNode = tree.Nodes[0];
             Assert.Equal(160, Field<ToolStripTextBox>("toolStripTextBoxSearch").Bounds.Width);
             Field<ToolStripTextBox>("toolStripTextBoxSearch").Text = "Blue";
-            Call("toolStripTextBox1_KeyUp", null, null);
+            Call("toolStripTextBoxSearch_KeyUp", null, null);
             Assert.Equal(new[] { "Blue bicycle" }, view.Cast<DataRowView>().Select(r => r["auctionname"]));
 
             tree.SelectedNode = folder;
