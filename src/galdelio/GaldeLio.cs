@@ -237,10 +237,10 @@ namespace galdelio
                 DateTime lastWarning = Properties.Settings.Default.lastSettingsUpdate;
                 int countInDb = SettingsDao.getInstance().settingsDataCache.Category.Count;
                 int days = 7;
-                lastWarning = lastWarning.AddDays(7);
+                lastWarning = lastWarning.AddDays(days);
                 if (countInDb == 0)
                 {
-                    lastWarning = lastWarning.AddDays(-7);
+                    lastWarning = lastWarning.AddDays(-days);
                 }
 
                 if (lastWarning.CompareTo(now) < 0)
@@ -255,7 +255,7 @@ namespace galdelio
 
                 lastWarning = Properties.Settings.Default.lastAuctionsUpdate;
                 days = 31;
-                lastWarning = lastWarning.AddDays(31);
+                lastWarning = lastWarning.AddDays(days);
                 if (lastWarning.CompareTo(now) < 0)
                 {
                     DialogResult result = MessageBox.Show(this, strresources.onlineauctionsupdatewarning.Replace("{0}", days.ToString()), strresources.auctionsupdate, MessageBoxButtons.YesNo);
