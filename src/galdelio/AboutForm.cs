@@ -24,8 +24,7 @@ namespace galdelio
         /// The search for the second dot begins after the first one.
         /// </summary>
         public static int getRevision(){
-            string rev = "1000";
-            rev = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            string rev = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
             try
             {

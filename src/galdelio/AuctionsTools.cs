@@ -60,9 +60,9 @@ namespace galdelio
             }
             if (auctionRow.categoryID2 > 0) 
             {
-                double tmpv=feesTable.FindByname("secondcategory").value+cost;
-                cost+=tmpv;
-                costdescription += feesTable.FindByname("secondcategory").title + ": " + formatCurrency(tmpv) + "\n"; 
+                double secondCategoryCost=feesTable.FindByname("secondcategory").value+cost;
+                cost+=secondCategoryCost;
+                costdescription += feesTable.FindByname("secondcategory").title + ": " + formatCurrency(secondCategoryCost) + "\n"; 
             }
             if (auctionOptionsList.Contains("top"))
             { 

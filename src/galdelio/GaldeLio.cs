@@ -714,9 +714,7 @@ namespace galdelio
             {
                 Object[] parameters = { percent, strresources.loadingdatafromsiteauctions };
                 this.Invoke(m_updateStatus, parameters);
-                int returnVal = 0;
-
-                returnVal = SettingsDao.getInstance().refreshOnlineAuctions(m_updateStatus, this);
+                int returnVal = SettingsDao.getInstance().refreshOnlineAuctions(m_updateStatus, this);
                 if (returnVal == SettingsDao.ERROR_ACCOUNT)
                 {
                     this.Invoke(m_ErrorMessageBox, strresources.ERROR_ACCOUNT);
@@ -877,8 +875,7 @@ namespace galdelio
         /// </summary>
         private void previewAuction()
         {
-            OnlineSettings.AuctionsRow row = null;
-            row = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().auctionView[dataGrid.CurrentRow.Index].Row;
+            OnlineSettings.AuctionsRow row = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().auctionView[dataGrid.CurrentRow.Index].Row;
             if (row.internaltype != 1)
             {
                 System.Diagnostics.Process.Start("http://www.talvanex.com/auktionsdetails.cfm?auctionID=" + row.auctionid);
@@ -1033,7 +1030,7 @@ namespace galdelio
             if (row.auctionType.Equals("default") || row.auctionType.Equals("dutch") ||
                 row.auctionType.Equals("shopauction"))
             {
-                if (row.bidmin < (double)1)
+                if (row.bidmin < 1)
                 {
                     errorMessage += strresources.auctionerror_bidmintoolow + "\n";
                     valid = false;
@@ -1248,7 +1245,7 @@ namespace galdelio
                     //prepare and check
                     for (int i = 0; i < listOfRows.Count; i++)
                     {
-                        OnlineSettings.AuctionsRow row = (OnlineSettings.AuctionsRow)listOfRows[i];
+                        OnlineSettings.AuctionsRow row = listOfRows[i];
 
                         Random rand = new Random();
                         int hourOfDay = rand.Next(23);
@@ -1379,10 +1376,9 @@ namespace galdelio
 
             if (value is double)
             {
-                double preis = (double)value;
                 CultureInfo culture = new CultureInfo("en-US");
 
-                return preis.ToString(culture);
+                return ((double)value).ToString(culture);
             }
 
             return value.ToString();
@@ -1877,7 +1873,6 @@ namespace galdelio
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                Point mousePoint = new Point(e.X, e.Y);
                 DataGridView.HitTestInfo myHitTest = dataGrid.HitTest(e.X, e.Y);
                 if (myHitTest.Type == DataGridViewHitTestType.Cell)
                 {
@@ -2224,8 +2219,7 @@ namespace galdelio
             {
                 auctionsRow.guarantee = (short)Properties.Settings.Default.defaultAuctionWarranty;
             }
-            String countrystr = Properties.Settings.Default.defaultAuctionCountry;
-            auctionsRow.country = countrystr;
+            auctionsRow.country = Properties.Settings.Default.defaultAuctionCountry;
             if (auctionsRow.country == null)
             {
                 auctionsRow.country = "-1";
@@ -2533,7 +2527,7 @@ namespace galdelio
             Properties.Settings.Default.defaultAuctionPostalcode = row.postalCode;
             Properties.Settings.Default.defaultAuctionPrice = row.price;
             Properties.Settings.Default.defaultAuctionProlong = row.refreshamount;
-            Properties.Settings.Default.defaultAuctionProlongi = (int)row.refreshamount;
+            Properties.Settings.Default.defaultAuctionProlongi = row.refreshamount;
             Properties.Settings.Default.defaultAuctionShipping = row.shipmethod;
             Properties.Settings.Default.defaultAuctionWarranty = row.guarantee;
 
