@@ -591,8 +591,8 @@ namespace galdelio
                 }
 
                 // Prüfen, ob eine neuere Programmversion verfügbar ist
-                var galdelioUpdateService = new com.talvanex.www.auctionsService();
-                int currentRevision = (int)galdelioUpdateService.getCurrentRevision();
+                var service = new com.talvanex.www.auctionsService();
+                int currentRevision = (int)service.getCurrentRevision();
                 if (AboutForm.getRevision() < currentRevision)
                 {
                     haveoldversion = true;
@@ -764,7 +764,7 @@ namespace galdelio
                 row = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().auctionView[dataGrid.CurrentRow.Index].Row;
                 row.auctionStart = DateTime.Now.AddDays(1);
                 DataView dv = SettingsDao.getInstance().auctionView;
-                var galdelioUpdateService = new com.talvanex.www.auctionsService();
+                var service = new com.talvanex.www.auctionsService();
 
                 String errorMessages;
                 bool state = checkAuction(row, out errorMessages);
@@ -796,7 +796,7 @@ namespace galdelio
                             String localPictureLocation = Application.UserAppDataPath + @"\images\" + localPicturesArray[i];
                             if (File.Exists(localPictureLocation))
                             {
-                                String uuid = ImageUtil.uploadImage(galdelioUpdateService, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", localPictureLocation);
+                                String uuid = ImageUtil.uploadImage(service, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", localPictureLocation);
                                 onlinePictures.Add(uuid);
                                 onlinePicturesString += uuid + ";";
                             }
@@ -807,7 +807,7 @@ namespace galdelio
 
                     if (row.localVideoLink != null && File.Exists(row.localVideoLink))
                     {
-                        string videoId = ImageUtil.uploadImage(galdelioUpdateService, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", row.localVideoLink);
+                        string videoId = ImageUtil.uploadImage(service, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", row.localVideoLink);
                         row.onlineVideoUUID = videoId;
                     }
 
@@ -825,7 +825,7 @@ namespace galdelio
 
                     var parameter = new object[] { columnNames, columnValues };
 
-                    var result = galdelioUpdateService.getPreview(Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", parameter);
+                    var result = service.getPreview(Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", parameter);
 
                     if (result.Equals("ERROR_ACCOUNT"))
                     {
@@ -1402,7 +1402,7 @@ namespace galdelio
                     try
                     {
                         DataView dv = SettingsDao.getInstance().auctionView;
-                        var galdelioUpdateService = new com.talvanex.www.auctionsService();
+                        var service = new com.talvanex.www.auctionsService();
 
                         if (row.localPictureLinks != null)
                         {
@@ -1414,7 +1414,7 @@ namespace galdelio
                                 String localPictureLocation = Application.UserAppDataPath + @"\images\" + localPicturesArray[i];
                                 if (File.Exists(localPictureLocation))
                                 {
-                                    String uuid = ImageUtil.uploadImage(galdelioUpdateService, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", localPictureLocation);
+                                    String uuid = ImageUtil.uploadImage(service, Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", localPictureLocation);
                                     onlinePictures.Add(uuid);
                                     onlinePicturesString += uuid + ";";
                                 }
@@ -1444,7 +1444,7 @@ namespace galdelio
                         var parameter = new object[] { columnNames, columnValues };
 
                         // Auktion abspeichern und sich die Auktions-ID zurückholen.
-                        returnvalue = galdelioUpdateService.publish(Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", parameter);
+                        returnvalue = service.publish(Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", parameter);
                         if (returnvalue.Equals("ERROR_ACCOUNT"))
                         {
                             throw new ErrorAccountException();
