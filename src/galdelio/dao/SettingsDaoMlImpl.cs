@@ -101,9 +101,7 @@ namespace galdelio.dao
 
             com.talvanex.www.auctionsService auctionService = new com.talvanex.www.auctionsService();
 
-            object[] resultGetActiveAuctionIds;
-
-            resultGetActiveAuctionIds = auctionService.getAuctionIds(
+            object[] resultGetActiveAuctionIds = auctionService.getAuctionIds(
                 Properties.Settings.Default.webUsername, Properties.Settings.Default.webPassword, "german", "0");
 
             // An empty result, without even a header row, counts as an account error.
@@ -126,7 +124,7 @@ namespace galdelio.dao
 
             //Load already around auction Ids
 
-            OnlineSettings settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).onlineSettings;
+            OnlineSettings settings = SettingsDao.getInstance().onlineSettings;
 
             System.Data.DataRowCollection auctionRows = settings.Auctions.Rows;
             for (int i = 0; i < auctionRows.Count; i++)
@@ -154,9 +152,8 @@ namespace galdelio.dao
             }
 
             //calculate length byte array
-            object[] fullObjectArray;
             // One slot per auction, plus slot 0 for the header.
-            fullObjectArray = new object[auctionIdsList.Count+1];
+            object[] fullObjectArray = new object[auctionIdsList.Count+1];
 
             List<Object> fullOrdersArray = new List<Object>();
 
@@ -240,7 +237,7 @@ namespace galdelio.dao
             // Each read method clears its table first, so a refresh replaces the list instead of
             // adding to it. Row 0 names the columns, and each later row is copied field by field
             // into the column at the same position. An empty array throws at objectsarr[0].
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.PaymentTypes.Clear();
         
             //first name gives, what to expect :)
@@ -277,7 +274,7 @@ namespace galdelio.dao
         public SettingsDataCache readCountrysFromArray(object[] objectsarr)
         {
             // Same header-driven copy as for payment types, into country.
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.country.Clear();
 
             //first name gives, what to expect :)
@@ -314,7 +311,7 @@ namespace galdelio.dao
         public SettingsDataCache readItemConditionsFromArray(object[] objectsarr)
         {
             // Same header-driven copy, into itemConditions.
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.itemConditions.Clear();
 
             //first name gives, what to expect :)
@@ -344,7 +341,7 @@ namespace galdelio.dao
         public SettingsDataCache readAuctionOptionsFromArray(object[] objectsarr)
         {
             // Same header-driven copy, into auctionOptions.
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.auctionOptions.Clear();
 
             //first name gives, what to expect :)
@@ -374,7 +371,7 @@ namespace galdelio.dao
         public SettingsDataCache readAuctionTypesFromArray(object[] objectsarr)
         {
             // Same header-driven copy, into auctionTypes.
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.auctionTypes.Clear();
 
             //first name gives, what to expect :)
@@ -404,7 +401,7 @@ namespace galdelio.dao
         public SettingsDataCache readShipMethodsFromArray(object[] objectsarr)
         {
             // Same header-driven copy, into ShipMethods.
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.ShipMethods.Clear();
 
             //first name gives, what to expect :)
@@ -436,7 +433,7 @@ namespace galdelio.dao
         /// </summary>
         public SettingsDataCache readFeesFromArray(object[] objectsarr)
         {
-            SettingsDataCache settings = ((SettingsDaoMlImpl)SettingsDao.getInstance()).settingsDataCache;
+            SettingsDataCache settings = SettingsDao.getInstance().settingsDataCache;
             settings.Fees.Clear();
 
             //first name gives, what to expect :)
