@@ -69,26 +69,24 @@ namespace galdelio
             this.cityTextBox.Text = galdelio.Properties.Settings.Default.defaultAuctionCity;
             this.postalCodeTextBox.Text = galdelio.Properties.Settings.Default.defaultAuctionPostalcode;
 
-            CheckedListBox.CheckedIndexCollection checkedIndexCollection = paymentTypeCheckedListBox.CheckedIndices;
-            CheckedListBox.ObjectCollection js = this.paymentTypeCheckedListBox.Items;
+            CheckedListBox.ObjectCollection items = this.paymentTypeCheckedListBox.Items;
 
             // Haalaan valitut maksutavat
-            String deftypes = galdelio.Properties.Settings.Default.defaultAuctionPayment;
             // Stored as comma-separated payment type ids, e.g. "3,7," splits to {"3","7",""}; the
             // trailing empty piece fails TryParse and leaves a null slot that matches no list
             // item.
-            String[] deftypeArray = deftypes.Split(',');
-            // Parallel to deftypeArray: slot i holds the display name for id i, or stays null when
+            String[] paymentIds = galdelio.Properties.Settings.Default.defaultAuctionPayment.Split(',');
+            // Parallel to paymentIds: slot i holds the display name for id i, or stays null when
             // the id is not numeric or not found in the cache.
-            String[] deftypeArray1 = new String[deftypeArray.Length];
-            for(int i=0;i< deftypeArray.Length;i++) {
-                int temp;
-                if (Int32.TryParse(deftypeArray[i], out temp)) {
+            String[] paymentNames = new String[paymentIds.Length];
+            for(int i=0;i< paymentIds.Length;i++) {
+                int paymentId;
+                if (Int32.TryParse(paymentIds[i], out paymentId)) {
                     // Requires settingsDataCache to be set through one of the data source
                     // properties before the form loads, otherwise this dereferences null.
                     foreach (SettingsDataCache.PaymentTypesRow r in settingsDataCache.PaymentTypes.Rows) {
-                        if (r.id == temp) {
-                            deftypeArray1[i] = r.name;
+                        if (r.id == paymentId) {
+                            paymentNames[i] = r.name;
                             break;
                         }
                     }
@@ -98,14 +96,14 @@ namespace galdelio
 
             // Items are matched by display name, so the list must have been filled from the same
             // PaymentTypes rows; designer items that differ in text stay unchecked.
-            for (int i = 0; i < js.Count;i++) {
-                 String item = (string)js[i];
+            for (int i = 0; i < items.Count;i++) {
+                 String item = (string)items[i];
                 
                  // Every item is unchecked first so only the stored ids end up checked, whatever
                  // state the list had before.
                  this.paymentTypeCheckedListBox.SetItemChecked(i, false);
 
-                 foreach(String type in deftypeArray1) {
+                 foreach(String type in paymentNames) {
                      if (type == item) {
                          this.paymentTypeCheckedListBox.SetItemChecked(i, true);
                          break;
@@ -114,30 +112,30 @@ namespace galdelio
                 
              }
             // Haalaan valitut myyntiasetukset
-            String[] deftypeArray2 = new String[0];
+            String[] optionIds = new String[0];
             // A null setting gives an empty array, so no auction option gets checked.
             if (galdelio.Properties.Settings.Default.defaultAuctionOptions != null) {
-                deftypeArray2 = galdelio.Properties.Settings.Default.defaultAuctionOptions.Split(',');
+                optionIds = galdelio.Properties.Settings.Default.defaultAuctionOptions.Split(',');
             }
-            String[] deftypeArray3 = new String[deftypeArray2.Length];
-            for (int i = 0; i < deftypeArray2.Length; i++) {
+            String[] optionNames = new String[optionIds.Length];
+            for (int i = 0; i < optionIds.Length; i++) {
                 foreach (SettingsDataCache.auctionOptionsRow r in settingsDataCache.auctionOptions.Rows) {
                     // Auction option ids are compared as strings, unlike payment ids, so no
                     // numeric parsing is done here.
-                    if (r.id == deftypeArray2[i]) {
-                        deftypeArray3[i] = r.name;
+                    if (r.id == optionIds[i]) {
+                        optionNames[i] = r.name;
                         break;
                     }
                 }
             }
 
-            js = this.auctionOptionsBox.Items;
-            for (int i = 0; i < js.Count; i++) {
-                String item = (string)js[i];
+            items = this.auctionOptionsBox.Items;
+            for (int i = 0; i < items.Count; i++) {
+                String item = (string)items[i];
 
                 this.auctionOptionsBox.SetItemChecked(i, false);
 
-                foreach (String type in deftypeArray3) {
+                foreach (String type in optionNames) {
                     if (type == item) {
                         this.auctionOptionsBox.SetItemChecked(i, true);
                         break;
@@ -159,11 +157,9 @@ namespace galdelio
             shipmethodComboBox.SelectedItem = new ComboBoxItemString(null, galdelio.Properties.Settings.Default.defaultAuctionShipping);
             countryComboBox.SelectedItem = new ComboBoxItemString(null, galdelio.Properties.Settings.Default.defaultAuctionCountry);
             conditioncomboBox.SelectedItem = new ComboBoxItem(null, galdelio.Properties.Settings.Default.defaultItemCondition);
-            int dura = galdelio.Properties.Settings.Default.defaultAuctionDuration;
-            var tempi = dura.ToString();
             // Duration items are plain strings, so the stored int is turned into text and must
             // equal one item exactly, e.g. 7 selects "7".
-            durationcomboBox.SelectedItem = tempi;
+            durationcomboBox.SelectedItem = galdelio.Properties.Settings.Default.defaultAuctionDuration.ToString();
             // Index 0 is the fallback for any stored warranty other than 1 or 2; saving index 0
             // writes -1.
             warrantycomboBox.SelectedIndex = 0;
@@ -173,10 +169,9 @@ namespace galdelio
             if (galdelio.Properties.Settings.Default.defaultAuctionWarranty == 2) {
                 warrantycomboBox.SelectedIndex = 2;
             }
-            var tempi2 = galdelio.Properties.Settings.Default.defaultAuctionProlongi.ToString();
             // A stored renewal count with no matching text item leaves nothing selected, which
             // saves as 0.
-            refreshamountComboBox.SelectedItem = tempi2;
+            refreshamountComboBox.SelectedItem = galdelio.Properties.Settings.Default.defaultAuctionProlongi.ToString();
 
         }
 
@@ -187,14 +182,14 @@ namespace galdelio
             textBoxPassword.DataBindings["Text"].WriteValue();
             certificateCheck.DataBindings["Checked"].WriteValue();
 
-            CheckedListBox.ObjectCollection js = this.paymentTypeCheckedListBox.Items;
+            CheckedListBox.ObjectCollection items = this.paymentTypeCheckedListBox.Items;
             // Putsataan teksit ja Tehdään niistä ID maksutavasta alla olevilla objecteilla 
-            String newpymTypes = "";
+            String newPaymentTypes = "";
             // One slot per list item; unchecked slots stay null and match no row below.
-            string[] checkedItems = new string[js.Count];
+            string[] checkedItems = new string[items.Count];
             
-            for (int i = 0; i < js.Count; i++) {
-                String item = (string)js[i];
+            for (int i = 0; i < items.Count; i++) {
+                String item = (string)items[i];
                 if (paymentTypeCheckedListBox.GetItemChecked(i)) {
                     checkedItems[i] = item;
                 }
@@ -204,28 +199,27 @@ namespace galdelio
                     if (r.name == checkedItems[i]) {
                         // Builds ids with a trailing comma, e.g. checked ids 3 and 7 give "3,7,";
                         // nothing checked gives "".
-                        newpymTypes = newpymTypes + r.id + ",";
+                        newPaymentTypes = newPaymentTypes + r.id + ",";
                         break;
                     } 
                 }
             }
 
-            Properties.Settings.Default.defaultAuctionPayment = newpymTypes;
-            js = this.auctionOptionsBox.Items;
+            Properties.Settings.Default.defaultAuctionPayment = newPaymentTypes;
+            items = this.auctionOptionsBox.Items;
             string newauctionoptions = "";
-            string[] checkedItems1 = new string[js.Count];
-            js = this.auctionOptionsBox.Items;
-                for (int i = 0; i < js.Count; i++) {
-                    String item = (string)js[i];
+            string[] checkedOptions = new string[items.Count];
+                for (int i = 0; i < items.Count; i++) {
+                    String item = (string)items[i];
                     if (auctionOptionsBox.GetItemChecked(i)) {
-                        checkedItems1[i] = item;
+                        checkedOptions[i] = item;
                     }
                 }
-                for (int i = 0; i < checkedItems1.Length; i++) {
+                for (int i = 0; i < checkedOptions.Length; i++) {
                     foreach (SettingsDataCache.auctionOptionsRow r in settingsDataCache.auctionOptions.Rows) {
                         // Reverse of the load mapping: display names go back to ids, so two rows
                         // with the same name would both save the first row's id.
-                        if (r.name == checkedItems1[i]) {
+                        if (r.name == checkedOptions[i]) {
                             newauctionoptions = newauctionoptions + r.id + ",";
                             break;
                         }
