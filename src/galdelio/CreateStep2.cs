@@ -387,7 +387,7 @@ namespace galdelio
 			this.PreviousStep = "Step1";
 			this.StepDescription = "Please choose the basic Settings for the new Auction";
 			this.StepTitle = "Create Auction";
-			this.ResetStep += new System.EventHandler(this.Step2_ResetStep);
+			this.ResetStep += new System.EventHandler(this.CreateStep2_ResetStep);
 			this.ShowStep += new TSWizards.ShowStepEventHandler(this.CreateStep2_ShowStep);
 			this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.CreateStep2_ValidateStep);
 			this.Controls.SetChildIndex(this.labelauctiontype, 0);
@@ -420,7 +420,7 @@ namespace galdelio
 		}
 		#endregion
 
-		private void Step2_ResetStep(object sender, System.EventArgs e)
+		private void CreateStep2_ResetStep(object sender, System.EventArgs e)
 		{
 			ResetCheckBoxes(this);
 		}

@@ -401,7 +401,7 @@ namespace galdelio
             this.Size = new System.Drawing.Size(458, 313);
             this.StepDescription = "";
             this.StepTitle = "Additional Options";
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step5_ShowStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.CreateStep5_ShowStep);
             this.Controls.SetChildIndex(this.Description, 0);
             this.Controls.SetChildIndex(auctionOptionsLabel, 0);
             this.Controls.SetChildIndex(this.auctionOptionsBox, 0);
@@ -428,7 +428,7 @@ namespace galdelio
             base.OnFinish();
         }
 
-        private void Step5_ShowStep(object sender, TSWizards.ShowStepEventArgs e)
+        private void CreateStep5_ShowStep(object sender, TSWizards.ShowStepEventArgs e)
         {
         
         }

@@ -94,7 +94,7 @@ namespace galdelio
             this.NextStep = "StepFinish";
             this.StepDescription = "Click Next to create this Auction";
             this.StepTitle = "Done!";
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step5_ShowStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.CreateStepCreate_ShowStep);
             this.Controls.SetChildIndex(this.itemsPrepared, 0);
             this.Controls.SetChildIndex(this.Description, 0);
             ((System.ComponentModel.ISupportInitialize)(this.settingsDataCache)).EndInit();
@@ -104,7 +104,7 @@ namespace galdelio
         }
         #endregion
        
-        private void Step5_ShowStep(object sender, ShowStepEventArgs e)
+        private void CreateStepCreate_ShowStep(object sender, ShowStepEventArgs e)
         {
 
             // Note that I can access Step2, Step3, Step4 and Step5 by

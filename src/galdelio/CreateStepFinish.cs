@@ -75,7 +75,7 @@ namespace galdelio
             this.NextStep = TSWizards.BaseStep.FinishStep;
             this.StepDescription = "Your Auction is complete";
             this.StepTitle = "Done!";
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step5_ShowStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.CreateStepFinish_ShowStep);
             this.Controls.SetChildIndex(this.runAgain, 0);
             this.Controls.SetChildIndex(this.itemsPrepared, 0);
             this.Controls.SetChildIndex(this.Description, 0);
@@ -110,7 +110,7 @@ namespace galdelio
             }
         }
 
-        private void Step5_ShowStep(object sender, ShowStepEventArgs e)
+        private void CreateStepFinish_ShowStep(object sender, ShowStepEventArgs e)
         {
             galdelio.CreateStep2 stepPreview = this.Wizard.GetStep("Step2") as galdelio.CreateStep2;
 

@@ -329,10 +329,10 @@ namespace galdelio
             this.PreviousStep = "Step1";
             this.StepDescription = "Please select a File to import";
             this.StepTitle = "Import File";
-            this.ResetStep += new System.EventHandler(this.Step2_ResetStep);
+            this.ResetStep += new System.EventHandler(this.ImportStep2_ResetStep);
             this.Validating += new System.ComponentModel.CancelEventHandler(this.ImportStep2_Validating);
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStep4_ShowStep);
-            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.CreateStep2_ValidateStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStep2_ShowStep);
+            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.ImportStep2_ValidateStep);
 
             this.Controls.SetChildIndex(this.textBoxFilename, 0);
             this.Controls.SetChildIndex(this.Description, 0);
@@ -357,7 +357,7 @@ namespace galdelio
 
         }
         #endregion
-        private void Step2_ResetStep(object sender, System.EventArgs e)
+        private void ImportStep2_ResetStep(object sender, System.EventArgs e)
         {
             ResetCheckBoxes(this);
         }
@@ -400,7 +400,7 @@ namespace galdelio
         /// Runs when leaving the step, and setting Cancel keeps the wizard here. The whole file is
         /// read at this point so that later steps receive importData and the header list.
         /// </summary>
-        private void CreateStep2_ValidateStep(object sender, CancelEventArgs e)
+        private void ImportStep2_ValidateStep(object sender, CancelEventArgs e)
         {
            #region file check
              
@@ -608,7 +608,7 @@ namespace galdelio
             }
         }
 
-        private void ImportStep4_ShowStep(object sender, ShowStepEventArgs e)
+        private void ImportStep2_ShowStep(object sender, ShowStepEventArgs e)
         {
 
         }

@@ -394,8 +394,8 @@ namespace galdelio
             this.StepDescription = "Bitte wählen Sie die Zuordnung der Spalten";
             this.StepTitle = "Set Mapping";
             this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStep4_ShowStep);
-            this.ResetStep += new System.EventHandler(this.Step2_ResetStep);
-            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.CreateStep2_ValidateStep);
+            this.ResetStep += new System.EventHandler(this.ImportStep4_ResetStep);
+            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.ImportStep4_ValidateStep);
             this.Controls.SetChildIndex(this.comboBoxAuctionDescription, 0);
             this.Controls.SetChildIndex(this.labelAuctionDescription, 0);
             this.Controls.SetChildIndex(this.Description, 0);
@@ -425,7 +425,7 @@ namespace galdelio
 #endregion
 
 
-        private void Step2_ResetStep(object sender, EventArgs e)
+        private void ImportStep4_ResetStep(object sender, EventArgs e)
         {
             ResetCheckBoxes(this);
         }
@@ -460,7 +460,7 @@ namespace galdelio
 
         }
 
-        private void CreateStep2_ValidateStep(object sender, System.ComponentModel.CancelEventArgs e)
+        private void ImportStep4_ValidateStep(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
 

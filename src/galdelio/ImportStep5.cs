@@ -359,8 +359,8 @@ namespace galdelio
             this.StepDescription = "Bitte wählen Sie die Zuordnung der Spalten";
             this.StepTitle = "Set Mapping";
             this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStep5_ShowStep);
-            this.ResetStep += new System.EventHandler(this.Step2_ResetStep);
-            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.CreateStep2_ValidateStep);
+            this.ResetStep += new System.EventHandler(this.ImportStep5_ResetStep);
+            this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.ImportStep5_ValidateStep);
             this.Controls.SetChildIndex(this.comboBoxHighlights, 0);
             this.Controls.SetChildIndex(this.labelHighlights, 0);
             this.Controls.SetChildIndex(this.Description, 0);
@@ -384,7 +384,7 @@ namespace galdelio
             this.PerformLayout();
         }
 
-        private void Step2_ResetStep(object sender, EventArgs e)
+        private void ImportStep5_ResetStep(object sender, EventArgs e)
         {
             ResetCheckBoxes(this);
         }
@@ -411,7 +411,7 @@ namespace galdelio
 
         #endregion Component Designer generated code
 
-        private void CreateStep2_ValidateStep(object sender, CancelEventArgs e)
+        private void ImportStep5_ValidateStep(object sender, CancelEventArgs e)
         {
 
         }

@@ -98,7 +98,7 @@ namespace galdelio
             this.NextStep = FinishStep;
             this.StepDescription = "Ihr Import ist komplett";
             this.StepTitle = "Fertig";
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step5_ShowStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStepFinish_ShowStep);
             this.Controls.SetChildIndex(this.runAgain, 0);
             this.Controls.SetChildIndex(this.itemsPrepared, 0);
             this.Controls.SetChildIndex(this.listReport, 0);
@@ -108,7 +108,7 @@ namespace galdelio
         }
         #endregion
 
-        private void Step5_ShowStep(object sender, ShowStepEventArgs e)
+        private void ImportStepFinish_ShowStep(object sender, ShowStepEventArgs e)
         {
 
             // Note that I can access Step2, Step3, Step4 and Step5 by

@@ -126,7 +126,7 @@ namespace galdelio {
             this.NextStep = "StepFinish";
             this.StepDescription = "Klicken Sie Weiter um die Auktionen zu importieren";
             this.StepTitle = "Fertig";
-            this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step5_ShowStep);
+            this.ShowStep += new TSWizards.ShowStepEventHandler(this.ImportStepImport_ShowStep);
             this.Controls.SetChildIndex(this.itemsPrepared, 0);
             this.Controls.SetChildIndex(this.Description, 0);
             ((System.ComponentModel.ISupportInitialize)(this.settingsDataCache)).EndInit();
@@ -649,7 +649,7 @@ namespace galdelio {
             base.OnNext();
         }
 
-        private void Step5_ShowStep(object sender, TSWizards.ShowStepEventArgs e) {
+        private void ImportStepImport_ShowStep(object sender, TSWizards.ShowStepEventArgs e) {
 
             ImportStep2 step2 = Wizard.GetStep("Step2") as ImportStep2;
             ImportStep3 step3 = Wizard.GetStep("Step3") as ImportStep3;
