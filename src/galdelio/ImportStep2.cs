@@ -413,12 +413,6 @@ namespace galdelio
                 return;
             }
 
-            if((textBoxFilename.Text.Length==0)|(!System.IO.File.Exists(textBoxFilename.Text)))
-            {
-                e.Cancel=true;
-                MessageBox.Show(this, strresources.filenotfound, strresources.error);
-                return;
-            }
            
             #endregion
 
