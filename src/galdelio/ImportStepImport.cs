@@ -149,13 +149,13 @@ namespace galdelio {
             
             DataTable dt = step2.importData;
             string errors = "";
-            int row_ii = 0;
+            int rowNumber = 0;
             // Rows are numbered from 1 in the error log. The counter also counts skipped and
             // failed rows, while importCount counts only added ones.
             importCount = 0;
             
             foreach(DataRow dr in dt.Rows) {                
-                row_ii++;
+                rowNumber++;
                 //default the row values
                 String columnAuctiontype = null;
                 // "IMPORTED" is used as the name when no name column is mapped. A mapped but empty
@@ -318,8 +318,7 @@ namespace galdelio {
                     newAuction.duration = Properties.Settings.Default.defaultAuctionDuration;
                     newAuction.auctionOptions = Properties.Settings.Default.defaultAuctionOptions;
                     newAuction.paymenttype = Properties.Settings.Default.defaultAuctionPayment;
-                    String countryId = Properties.Settings.Default.defaultAuctionCountry;
-                    newAuction.country = countryId;
+                    newAuction.country = Properties.Settings.Default.defaultAuctionCountry;
                     if(Properties.Settings.Default.defaultAuctionProlongi>0){
                         newAuction.refreshamount = Properties.Settings.Default.defaultAuctionProlongi;
                     }
@@ -491,36 +490,36 @@ namespace galdelio {
                     1898-04-02 16:21:27
                     */
                     
-                    DateTime _outdt;
+                    DateTime parsedDate;
                     // The formats are tried from most to least specific. A date with a time keeps
                     // that time. A date alone gets 20:30:33. A time alone, or anything unparsable
                     // including null, is placed on 1899-12-30. For example, "11:45" gives
                     // 1899-12-30 11:45:00.
-                    if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out _outdt)){
-                        newAuction.auctionStart = _outdt;    
-                    }else if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy HH:mm", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out _outdt)){
-                        newAuction.auctionStart = _outdt;
-                    }else if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out _outdt)){
+                    if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out parsedDate)){
+                        newAuction.auctionStart = parsedDate;    
+                    }else if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy HH:mm", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out parsedDate)){
+                        newAuction.auctionStart = parsedDate;
+                    }else if(DateTime.TryParseExact(columnDateFrom, "dd.MM.yyyy", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out parsedDate)){
                         // A bare date is given the fixed time 20:30:33, the same time as the
                         // fallback below.
-                        newAuction.auctionStart = new DateTime(_outdt.Year,_outdt.Month,_outdt.Day,20,30,33);
-                    }else if(DateTime.TryParseExact(columnDateFrom, "HH:mm", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out _outdt)){
-                        newAuction.auctionStart = new DateTime(1899,12,30,_outdt.Hour,_outdt.Minute,_outdt.Second);
-                    }else if(DateTime.TryParseExact(columnDateFrom, "HH:mm:ss", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out _outdt)){
-                        newAuction.auctionStart = new DateTime(1899,12,30,_outdt.Hour,_outdt.Minute,_outdt.Second);
+                        newAuction.auctionStart = new DateTime(parsedDate.Year,parsedDate.Month,parsedDate.Day,20,30,33);
+                    }else if(DateTime.TryParseExact(columnDateFrom, "HH:mm", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out parsedDate)){
+                        newAuction.auctionStart = new DateTime(1899,12,30,parsedDate.Hour,parsedDate.Minute,parsedDate.Second);
+                    }else if(DateTime.TryParseExact(columnDateFrom, "HH:mm:ss", null, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out parsedDate)){
+                        newAuction.auctionStart = new DateTime(1899,12,30,parsedDate.Hour,parsedDate.Minute,parsedDate.Second);
                     }else{
                         newAuction.auctionStart = new DateTime(1899,12,30,20,30,33);
                     }
 
-                    int outVal = -1;
+                    int categoryId = -1;
 
                     // Category ids stay -1 unless the cell parses as an integer. TryParse
-                    // overwrites outVal, but the id is assigned only on success.
-                    if(int.TryParse(columnCategoryID,out outVal)){
-                        newAuction.categoryID = outVal;    
+                    // overwrites categoryId, but the id is assigned only on success.
+                    if(int.TryParse(columnCategoryID,out categoryId)){
+                        newAuction.categoryID = categoryId;    
                     }
-                    if(int.TryParse(columnCategoryID2,out outVal)){
-                        newAuction.categoryID2 = outVal;    
+                    if(int.TryParse(columnCategoryID2,out categoryId)){
+                        newAuction.categoryID2 = categoryId;    
                     }
                     
                     
@@ -528,11 +527,11 @@ namespace galdelio {
                     if(columnCondition != null){
                         columnCondition = columnCondition.ToUpper().Trim();
 
-                        int outint = -1;
+                        int conditionId = -1;
                         // A numeric condition is taken as an id. A name match in the table then
                         // overrides it, and the last match wins.
-                        if(columnCondition != null && int.TryParse(columnCondition,out outint)){
-                            newAuction.itemCondition = outint;
+                        if(columnCondition != null && int.TryParse(columnCondition,out conditionId)){
+                            newAuction.itemCondition = conditionId;
                         }
 
                         foreach(SettingsDataCache.itemConditionsRow r in settingsdatacache.itemConditions.Rows){
@@ -557,12 +556,12 @@ namespace galdelio {
                             }
                         }
                     }
-                    int xo;
+                    int prolong;
                     // The prolong value is replaced here in every case. Either the parsed cell is
                     // used, or the saved defaultAuctionProlong, which is a different setting from
                     // the one checked earlier.
-                    if(columnProlongAuction != null && int.TryParse(columnProlongAuction, out xo)){
-                        newAuction.refreshamount = xo;
+                    if(columnProlongAuction != null && int.TryParse(columnProlongAuction, out prolong)){
+                        newAuction.refreshamount = prolong;
                     }else{
                         newAuction.refreshamount = Properties.Settings.Default.defaultAuctionProlong;
                     }
@@ -640,7 +639,7 @@ namespace galdelio {
 
                     importCount ++;
                 } catch(Exception e) {
-                    errors += "row:" + row_ii + "\n";
+                    errors += "row:" + rowNumber + "\n";
                     errors += e.Message + "\n";
                 }
             }
