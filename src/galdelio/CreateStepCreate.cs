@@ -165,7 +165,7 @@ namespace galdelio
             auctionRow.postalCode = step5.postalCodeTextBox.Text;
             try
             {
-                auctionRow.price = (double.Parse(step4.priceTextBox.Text));
+                auctionRow.price = double.Parse(step4.priceTextBox.Text);
             }
             catch (FormatException e)
             {
@@ -175,7 +175,7 @@ namespace galdelio
                 auctionRow.refreshamount = int.Parse(step4.refreshamountComboBox.Text);
             try
             {
-                auctionRow.reservedprice = (double.Parse(step4.reservedpriceTextBox.Text));
+                auctionRow.reservedprice = double.Parse(step4.reservedpriceTextBox.Text);
             }
             catch (FormatException e)
             {
@@ -184,15 +184,15 @@ namespace galdelio
             auctionRow.subtitle = step2.textBoxSubtitle.Text;
 
             //paymenttypes
-            CheckedListBox.ObjectCollection pTypes = step4.paymentTypeCheckedListBox.Items;
+            CheckedListBox.ObjectCollection items = step4.paymentTypeCheckedListBox.Items;
             // Checked entries keep their list position, and unchecked slots stay null and match no
             // name. Each checked name becomes its cache id, giving for example "2,5," with a
             // trailing comma.
-            String tmp = "";
-            String[] paymentTypes = new String[pTypes.Count];
-            for (int i = 0; i < pTypes.Count; i++)
+            String ids = "";
+            String[] paymentTypes = new String[items.Count];
+            for (int i = 0; i < items.Count; i++)
             {
-                String paymentType = (String)pTypes[i];
+                String paymentType = (String)items[i];
                 if (step4.paymentTypeCheckedListBox.GetItemChecked(i))
                 {
                     paymentTypes[i] = paymentType;
@@ -204,23 +204,23 @@ namespace galdelio
                 {
                     if (pr.name == paymentTypes[i])
                     {
-                        tmp += pr.id + ",";
+                        ids += pr.id + ",";
                         break;
                     }
                 }
             }
-            auctionRow.paymenttype = tmp;
+            auctionRow.paymenttype = ids;
 
 
             //auctionOptions
-            pTypes = step5.auctionOptionsBox.Items;
+            items = step5.auctionOptionsBox.Items;
             // Same name-to-id conversion as for payment types, looked up in the cached auction
             // options.
-            tmp = "";
-            String[] auctionOptions = new String[pTypes.Count];
-            for (int i = 0; i < pTypes.Count; i++)
+            ids = "";
+            String[] auctionOptions = new String[items.Count];
+            for (int i = 0; i < items.Count; i++)
             {
-                String auctionOption = (String)pTypes[i];
+                String auctionOption = (String)items[i];
                 if (step5.auctionOptionsBox.GetItemChecked(i))
                 {
                     auctionOptions[i] = auctionOption;
@@ -232,12 +232,12 @@ namespace galdelio
                 {
                     if (pr.name == auctionOptions[i])
                     {
-                        tmp += pr.id + ",";
+                        ids += pr.id + ",";
                         break;
                     }
                 }
             }
-            auctionRow.auctionOptions = tmp;
+            auctionRow.auctionOptions = ids;
 
             //free shipping
             if (step5.freeshippingComboBox.SelectedItem != null)
@@ -277,16 +277,16 @@ namespace galdelio
             //try retrieving the description
             if (step3.htmlEditorDescription.Document != null)
             {
-                string tmpDescription = step3.htmlEditorDescription.GetDocumentSource();
+                string description = step3.htmlEditorDescription.GetDocumentSource();
                 //get part between <BODY></BODY>
-                int sStd = tmpDescription.IndexOf("<BODY>");
+                int bodyStart = description.IndexOf("<BODY>");
                 // Adding 6 skips "<BODY>" itself, so only the inner HTML is stored. Both tags are
                 // searched in upper case only.
-                sStd += 6;
-                int sEnd = tmpDescription.IndexOf("</BODY>");
+                bodyStart += 6;
+                int bodyEnd = description.IndexOf("</BODY>");
 
-                tmpDescription = tmpDescription.Substring(sStd, sEnd - sStd);
-                auctionRow.description = tmpDescription;
+                description = description.Substring(bodyStart, bodyEnd - bodyStart);
+                auctionRow.description = description;
             }
 
             //insert into datset

@@ -117,20 +117,15 @@ namespace galdelio
             // how you would access Steps without having referenced
             // them to the local Step5 variable.
 
-            CreateStep2 step2 = Wizard.GetStep("Step2") as CreateStep2;
-            CreateStep3 step3 = Wizard.GetStep("Step3") as CreateStep3;
-            CreateStep4 step4 = Wizard.GetStep("Step4") as CreateStep4;
-            CreateStep5 step5 = Wizard.GetStep("Step5") as CreateStep5;
             ImportStepImport stepImport = Wizard.GetStep("StepImport") as ImportStepImport;
 
             itemsPrepared.Items.Clear();
             listReport.Items.Clear();
 
-            int cnt = stepImport.importCount;
             // The count is put in by plain text replacement of "{0}", so any other braces in the
             // resource text stay as written.
-            string countImportedMessage = strresources.auctionsimported.Replace("{0}", cnt.ToString());
-            string errorsText = stepImport.importErrors.ToString();
+            string countImportedMessage = strresources.auctionsimported.Replace("{0}", stepImport.importCount.ToString());
+            string errorsText = stepImport.importErrors;
             listReport.Items.Add(countImportedMessage);
             // Each line of the collected errors becomes one report entry. An empty error text
             // still yields one empty entry.
