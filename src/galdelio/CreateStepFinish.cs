@@ -112,19 +112,16 @@ namespace galdelio
 
         private void CreateStepFinish_ShowStep(object sender, ShowStepEventArgs e)
         {
-            galdelio.CreateStep2 stepPreview = this.Wizard.GetStep("Step2") as galdelio.CreateStep2;
+            galdelio.CreateStep2 step2 = this.Wizard.GetStep("Step2") as galdelio.CreateStep2;
 
-            BaseStep rstep3 = this.Wizard.GetStep("Step3");
-            BaseStep rstep4 = this.Wizard.GetStep("Step4");
-            BaseStep rstep5 = this.Wizard.GetStep("Step5");
 
             // set summary:
             this.itemsPrepared.Items.Clear();
             // Uses the displayed text of the step 2 controls, so the summary shows what the user
             // saw rather than underlying ids.
-            this.itemsPrepared.Items.Add("Typ: " + stepPreview.auctiontypeComboBox.Text);
-            this.itemsPrepared.Items.Add("Name: " + stepPreview.textBoxAuctionName.Text);
-            this.itemsPrepared.Items.Add("Category: " + stepPreview.categoryIDComboBox.Text);
+            this.itemsPrepared.Items.Add("Typ: " + step2.auctiontypeComboBox.Text);
+            this.itemsPrepared.Items.Add("Name: " + step2.textBoxAuctionName.Text);
+            this.itemsPrepared.Items.Add("Category: " + step2.categoryIDComboBox.Text);
 
         }
     }

@@ -22,8 +22,6 @@ namespace galdelio
         {
             InitializeComponent();
 
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ImportStep1));
-
             // Loads the saved skip choice into the checkbox. The property only sets the checkbox
             // and does not write back to the settings.
             NoShowWelcomeAgain = galdelio.Properties.Settings.Default.WizardNoShowWelcome;

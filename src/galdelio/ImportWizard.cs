@@ -97,7 +97,7 @@ namespace galdelio
             this.Name = "ImportWizard";
             this.SideBarImage = null;
             this.SideBarLogo = null;
-            this.LoadSteps += new System.EventHandler(this.DemoWizard_LoadSteps);
+            this.LoadSteps += new System.EventHandler(this.ImportWizard_LoadSteps);
             this.ResumeLayout(false);
 
         }
@@ -109,7 +109,7 @@ namespace galdelio
         /// steps. For example, ImportStep5 refers to "Step4", "Step6" and "Step2". The first step
         /// shown is "Step1" (FirstStepName).
         /// </summary>
-        private void DemoWizard_LoadSteps(object sender, EventArgs e)
+        private void ImportWizard_LoadSteps(object sender, EventArgs e)
         {
             // add steps here
             ImportStep1 importstep1 = new ImportStep1();
