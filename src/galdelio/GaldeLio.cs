@@ -667,7 +667,7 @@ namespace galdelio
         #endregion
 
         /// <summary>
-        /// Holt sich alle Auktionen/Autionen vom Server.
+        /// Holt sich alle Auktionen vom Server.
         /// </summary>
         public void refreshAuctions()
         {
@@ -675,7 +675,7 @@ namespace galdelio
         }
 
         /// <summary>
-        /// Holt sich alle Auktionen/Autionen vom Server.
+        /// Holt sich alle Auktionen vom Server.
         /// </summary>
         /// <param name="startpercent">Der erste Prozentsatz, ab wann die Leiste anfangen sollte.</param>
         public void refreshAuctions(int startpercent)
@@ -704,7 +704,7 @@ namespace galdelio
         }
 
         /// <summary>
-        /// Holt sich alle Auktionen/Autionen vom Server. Diese Methode läuft im Hintergrund und kommuniziert mit genau einem Statusdialog.
+        /// Holt sich alle Auktionen vom Server. Diese Methode läuft im Hintergrund und kommuniziert mit genau einem Statusdialog.
         /// </summary>
         public void refreshAuctionsWorker()
         {
