@@ -143,14 +143,14 @@ namespace QUADETOR.Library.Collections
 			{
 				return false; // We're not null
 			}
-			ISet temp = obj as ISet;
-			if (temp == null)
+			ISet that = obj as ISet;
+			if (that == null)
 			{
 				return false; // They're not a set
 			}
 			// Equal to any set that has no elements, whatever its type, which matches the constant
 			// hash code.
-			return temp.IsEmpty;
+			return that.IsEmpty;
 		}
 
 		public bool Equals(ISet p)
