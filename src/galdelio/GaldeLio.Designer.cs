@@ -828,7 +828,7 @@ this.KeyPreview = true;
 this.MainMenuStrip = this.menuStrip;
 this.Name = "GaldeLio";
 this.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.GaldeLio_FormClosed);
-this.Load += new global::System.EventHandler(this.Form1_Load);
+this.Load += new global::System.EventHandler(this.GaldeLio_Load);
 this.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.GaldeLio_KeyDown);
 this.splitContainer.Panel1.ResumeLayout(false);
 this.splitContainer.Panel2.ResumeLayout(false);

@@ -54,7 +54,7 @@ namespace galdelio
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(languageString);
 
             // The tree panel's Resize handler stores the splitter distance while the form is laid
-            // out; Form1_Load is to find the width that the user left.
+            // out; GaldeLio_Load is to find the width that the user left.
             int treewidth = Properties.Settings.Default.treewidth;
             InitializeComponent();
             Properties.Settings.Default.treewidth = treewidth;
@@ -173,7 +173,7 @@ namespace galdelio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void GaldeLio_Load(object sender, EventArgs e)
         {
             updateTree();
             dataGrid.DataSource = SettingsDao.getInstance().auctionView;
@@ -420,14 +420,14 @@ namespace galdelio
         /// <param name="e">Event</param>
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            mlSettingsForm form1 = new mlSettingsForm();
-            form1.auctionsDataSource = SettingsDao.getInstance().onlineSettings;
-            form1.paymentTypesDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.shipMethodsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.countriesDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.auctionOptionsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.itemConditionsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.ShowDialog();
+            mlSettingsForm settingsForm = new mlSettingsForm();
+            settingsForm.auctionsDataSource = SettingsDao.getInstance().onlineSettings;
+            settingsForm.paymentTypesDataSource = SettingsDao.getInstance().settingsDataCache;
+            settingsForm.shipMethodsDataSource = SettingsDao.getInstance().settingsDataCache;
+            settingsForm.countriesDataSource = SettingsDao.getInstance().settingsDataCache;
+            settingsForm.auctionOptionsDataSource = SettingsDao.getInstance().settingsDataCache;
+            settingsForm.itemConditionsDataSource = SettingsDao.getInstance().settingsDataCache;
+            settingsForm.ShowDialog();
         }
 
         /// <summary>
@@ -436,24 +436,24 @@ namespace galdelio
         private void editRow()
         {
 
-            AuctionEditForm form1 = new AuctionEditForm();
-            form1.auctionOptionsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.itemConditionsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.paymentTypesDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.categoryDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.onlineSettingsDataSource = SettingsDao.getInstance().onlineSettings;
-            form1.shipMethodsDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.auctionTypesDataSource = SettingsDao.getInstance().settingsDataCache;
-            form1.countriesDataSource = SettingsDao.getInstance().settingsDataCache;
+            AuctionEditForm editForm = new AuctionEditForm();
+            editForm.auctionOptionsDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.itemConditionsDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.paymentTypesDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.categoryDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.onlineSettingsDataSource = SettingsDao.getInstance().onlineSettings;
+            editForm.shipMethodsDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.auctionTypesDataSource = SettingsDao.getInstance().settingsDataCache;
+            editForm.countriesDataSource = SettingsDao.getInstance().settingsDataCache;
 
             OnlineSettings.AuctionsRow auctionsRow = (OnlineSettings.AuctionsRow)SettingsDao.getInstance().auctionView[dataGrid.CurrentRow.Index].Row;
             if (auctionsRow.internaltype != 1)
             {
-                form1.readOnly = true;
+                editForm.readOnly = true;
             }
-            form1.editObject = auctionsRow;
-            DialogResult result = form1.ShowDialog();
-            form1.Dispose();
+            editForm.editObject = auctionsRow;
+            DialogResult result = editForm.ShowDialog();
+            editForm.Dispose();
             AuctionsTools.calculateCosts(auctionsRow);
 
             if (result == DialogResult.OK)
