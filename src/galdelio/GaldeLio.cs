@@ -1900,13 +1900,13 @@ namespace galdelio
                 offlineCategoryKey = offlineCategory.OfflineCategoryKey;
             }
 
-            ImportWizard f = new ImportWizard();
-            f.categoryDataSource = SettingsDao.getInstance().settingsDataCache;
-            f.offlineCategoryKey = offlineCategoryKey;
+            ImportWizard wizard = new ImportWizard();
+            wizard.categoryDataSource = SettingsDao.getInstance().settingsDataCache;
+            wizard.offlineCategoryKey = offlineCategoryKey;
             this.dataGrid.DataSource = null;
             try
             {
-                f.ShowDialog();
+                wizard.ShowDialog();
             }
             finally
             {
