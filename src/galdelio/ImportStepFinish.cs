@@ -110,13 +110,6 @@ namespace galdelio
 
         private void ImportStepFinish_ShowStep(object sender, ShowStepEventArgs e)
         {
-
-            // Note that I can access Step2, Step3, Step4 and Step5 by
-            // accessing the controls that are on each Step that I 
-            // prepopulated. But doing it this way shows 
-            // how you would access Steps without having referenced
-            // them to the local Step5 variable.
-
             ImportStepImport stepImport = Wizard.GetStep("StepImport") as ImportStepImport;
 
             itemsPrepared.Items.Clear();
