@@ -1027,8 +1027,8 @@ namespace galdelio
                 valid = false;
             }
 
-            if (row.auctionType.Equals("default") || row.auctionType.Equals("dutch") ||
-                row.auctionType.Equals("shopauction"))
+            if ("default".Equals(row.auctionType) || "dutch".Equals(row.auctionType) ||
+                "shopauction".Equals(row.auctionType))
             {
                 if (row.bidmin < 1)
                 {
@@ -1064,7 +1064,7 @@ namespace galdelio
                 }
             }
 
-            if (row.auctionType.Equals("shop") || row.auctionType.Equals("shopauction"))
+            if ("shop".Equals(row.auctionType) || "shopauction".Equals(row.auctionType))
             {
                 if (row.price < 1)
                 {

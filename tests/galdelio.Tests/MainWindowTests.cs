@@ -234,6 +234,12 @@ namespace galdelio.Tests
                 new object[] { created.internaltype, created.city, created.bidmin, created.paymenttype, created.auctionOptions });
             Assert.Contains(shown, text => text != null && text.Contains(strresources.auctionerror_auctiontitelwrong));
 
+            // Without an auction type (no configuration loaded yet) the check lists it and the auction stays.
+            shown = Answering(() => Call("formToolStripMenuItem_Click", null, null),
+                d => { Dialogs.Field<ComboBox>(d, "auctionTypeComboBox").SelectedIndex = -1; Ok(d); }, d => d.Close());
+            Assert.Null(auctions[before + 1].auctionType);
+            Assert.Contains(shown, text => text != null && text.Contains(strresources.auctionerror_auctiontypemissing));
+
             // Previewing the new auction leaves it in place.
             SelectInGrid(created);
             Answering(() => Call("previewAuction"), d => d.Close());
